@@ -233,4 +233,29 @@ namespace AlohaND6CommLib
             return skipSize;
         }
     }
+    /// <summary>
+    /// アロハND6通信ライブラリ(電文の制御文字とASCII文字の定数)
+    /// </summary>
+    public partial class AlohaND6Comm
+    {
+        #region 電文定数
+        private const byte ALOHA_ND6_STX = 0x02;
+        private const byte ALOHA_ND6_ETX = 0x03;
+        private const byte ASCII_0 = (byte)'0';
+        private const byte ASCII_9 = (byte)'9';
+        private const byte ASCII_B = (byte)'B';
+        private const byte ASCII_C = (byte)'C';
+        private const byte ASCII_E = (byte)'E';
+        private const byte ASCII_F = (byte)'F';
+        private const byte ASCII_L = (byte)'L';
+        private const byte ASCII_M = (byte)'M';
+        private const byte ASCII_N = (byte)'N';
+        private const byte ASCII_O = (byte)'O';
+        private const byte ASCII_P = (byte)'P';
+        private const byte ASCII_R = (byte)'R';
+        private const byte ASCII_S = (byte)'S';
+        private const byte ASCII_T = (byte)'T';
+        private const byte ASCII_U = (byte)'U';
+        #endregion
+    }
 }
