@@ -236,7 +236,7 @@ namespace AlohaND6CommLib
     /// <summary>
     /// アロハND6通信ライブラリ(電文の制御文字とASCII文字の定数)
     /// </summary>
-    public partial class AlohaND6Comm
+    public partial class AlohaND6Comm : IAlohaND6Link
     {
         #region 電文定数
         private const byte ALOHA_ND6_STX = 0x02;

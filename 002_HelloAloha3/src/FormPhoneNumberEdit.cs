@@ -665,7 +665,7 @@ namespace HelloAloha3
 						// 最終着信日時を直近の着信日時で置き換える必要がある。
 						m_lastIncomingDate = args.IncomingTimePc.ToString("yyyy/MM/dd HH:mm:ss");
 						// 最終着信番号のタイプが通常番の場合
-						if (args.IncomingNumberType == AlohaND6Packet.PhoneNumberType.Okaker)
+						if (args.IncomingNumberType == AlohaND6Packet.PhoneNumberType.ValidNumber)
 						{
 							txtPrevIncomingTime.Text = m_prevIncomingDate;
 						}
@@ -700,12 +700,12 @@ namespace HelloAloha3
 						{
 							lblIncomingBlockedMsg.Hide();
 							// 着信はあったが規制されていないことが確認された場合
-							if (transType == AlohaND6CommLib.GroupEventArgs.TransType.Answer)
+							if (transType == AlohaND6CommLib.GroupEventArgs.TransType.Connected)
 							{
 								txtOffHookSeconds.Text = HelloAloha3.Common.AlohaCommon.ConvertDisplayPastSeconds(args.CalcOffHookSeconds());
 								txtOnHookSeconds.Text = HelloAloha3.Common.AlohaCommon.ConvertDisplayPastSeconds(args.CalcOnHookSeconds());
 							}
-							else if (transType == AlohaND6CommLib.GroupEventArgs.TransType.Busy)
+							else if (transType == AlohaND6CommLib.GroupEventArgs.TransType.Unresponsive)
 							{
 								txtOffHookSeconds.Text = "";
 								txtOnHookSeconds.Text = "未応答";
