@@ -220,7 +220,7 @@ namespace HelloAloha3Sim
 					if (n >= 1 && n <= 30)
 					{
 						ND6MemoryData mem = AppSettings.Default.MemoryList[n - 1];
-						pack.PacketType = AlohaND6ReceivePacket.ReceivePacketType.ReadMemoryExtResponse;
+						pack.PacketType = AlohaND6ReceivePacket.ReceivePacketType.ReadMemoryExt;
 						if (mem.IncomingTime != "")
 						{
 							pack.IsMemoryNothing = false;
@@ -230,12 +230,12 @@ namespace HelloAloha3Sim
 							// notice, the single letters P/O/S/C mean their special types, and
 							// anything else is a normal number. DateTime.Parse needs the
 							// "yyyy/MM/dd HH:mm" text that ChangeSendState writes.
-							if (mem.Number == "") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.PrivateOrNotice;
-							else if (mem.Number == "P") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.Private;
-							else if (mem.Number == "O") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.Outside;
-							else if (mem.Number == "S") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.Secret;
-							else if (mem.Number == "C") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.Cache;
-							else pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.Normal;
+							if (mem.Number == "") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.NoNumber;
+							else if (mem.Number == "P") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.Unnotify;
+							else if (mem.Number == "O") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.OutOfRange;
+							else if (mem.Number == "S") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.ServiceConflict;
+							else if (mem.Number == "C") pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.PublicPhone;
+							else pack.NumberType = AlohaND6IncomingPacket.PhoneNumberType.ValidNumber;
 							pack.OffHookUrTime = DateTime.Parse(mem.Time);
 							if (mem.OfUr == 0) pack.IsMemoryUnresponsive = true;
 							else pack.IsMemoryUnresponsive = false;
@@ -487,11 +487,11 @@ namespace HelloAloha3Sim
 				string num = m_form.cboNumber.Text.Trim().Replace("-", "");
 
 				AlohaND6Packet.PhoneNumberType numType;
-				if (num == "P") numType = AlohaND6Packet.PhoneNumberType.Private;
-				else if (num == "O") numType = AlohaND6Packet.PhoneNumberType.Outside;
-				else if (num == "C") numType = AlohaND6Packet.PhoneNumberType.Cache;
-				else if (num == "S") numType = AlohaND6Packet.PhoneNumberType.Secret;
-				else numType = AlohaND6Packet.PhoneNumberType.Normal;
+				if (num == "P") numType = AlohaND6Packet.PhoneNumberType.Unnotify;
+				else if (num == "O") numType = AlohaND6Packet.PhoneNumberType.OutOfRange;
+				else if (num == "C") numType = AlohaND6Packet.PhoneNumberType.PublicPhone;
+				else if (num == "S") numType = AlohaND6Packet.PhoneNumberType.ServiceConflict;
+				else numType = AlohaND6Packet.PhoneNumberType.ValidNumber;
 
 				// The same GroupEventArgs object is reused for the whole call. Later states change
 				// only EventType and one timestamp before pushing it again, so the number and
@@ -501,7 +501,7 @@ namespace HelloAloha3Sim
 				// previous call's id plus one.
 				int theTransId = args.TransId;
 				args.Clear();
-				args.EventType = AlohaND6ReceivePacket.ReceivePacketType.GroupEvent01;
+				args.EventType = AlohaND6ReceivePacket.ReceivePacketType.EventIncoming;
 				args.TransId = theTransId + 1;
 				args.IncomingNumber = num;
 				args.IncomingTimePc = DateTime.Now;
@@ -571,7 +571,7 @@ namespace HelloAloha3Sim
 
 				// アロハへ着信情報送信
 
-				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.GroupEvent02;
+				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.EventOffHook;
 				m_form.m_sendGroupEventArgs.OffHookTimePc = DateTime.Now;
 				m_form.m_nd6Server.PushGroupEventResponseSet(m_form.m_sendGroupEventArgs);
 
@@ -608,11 +608,11 @@ namespace HelloAloha3Sim
 
 				// アロハへ着信情報送信
 
-				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.GroupEvent03;
+				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.EventOnHook;
 				m_form.m_sendGroupEventArgs.OnHookTimePc = DateTime.Now;
 				m_form.m_nd6Server.PushGroupEventResponseSet(m_form.m_sendGroupEventArgs);
 
-				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.IncomingClear;
+				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.EndTrans;
 				m_form.m_nd6Server.PushGroupEventResponseSet(m_form.m_sendGroupEventArgs);
 
 				// The state is already Ready when the 1 ms timer fires, so the tick runs
@@ -645,11 +645,11 @@ namespace HelloAloha3Sim
 
 				// アロハへ着信情報送信
 
-				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.GroupEvent04;
+				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.EventUnResponsive;
 				m_form.m_sendGroupEventArgs.UnResponsiveTimePc = DateTime.Now;
 				m_form.m_nd6Server.PushGroupEventResponseSet(m_form.m_sendGroupEventArgs);
 
-				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.IncomingClear;
+				m_form.m_sendGroupEventArgs.EventType = AlohaND6ReceivePacket.ReceivePacketType.EndTrans;
 				m_form.m_nd6Server.PushGroupEventResponseSet(m_form.m_sendGroupEventArgs);
 
 				m_form.m_sendStates = SendState.Ready;

@@ -11,16 +11,17 @@ namespace HelloAloha3Sim
 {
     /// <summary>
     /// Holds one received-call record: when the call came in, the calling number, a second time,
-    /// and a 0/1 flag.
+    /// and a 0/1 flag. The times are "yyyy/MM/dd HH:mm" text, "" for an empty slot.
     /// </summary>
-    public class ND6Memory
+    [Serializable()]
+    public class ND6MemoryData
     {
-        private DateTime m_incomingTime = default(DateTime);
-        private string m_incomingNumber;
-        private DateTime m_time = default(DateTime);
+        private string m_incomingTime = "";
+        private string m_number = "";
+        private string m_time = "";
         private int m_isOfUr;
 
-        public DateTime IncomingTime
+        public string IncomingTime
         {
             get {
                 return m_incomingTime;
@@ -29,16 +30,16 @@ namespace HelloAloha3Sim
                 m_incomingTime = value;
             }
         }
-        public string IncomingNumber
+        public string Number
         {
             get {
-                return m_incomingNumber;
+                return m_number;
             }
             set {
-                m_incomingNumber = value;
+                m_number = value;
             }
         }
-        public DateTime Time
+        public string Time
         {
             get {
                 return m_time;

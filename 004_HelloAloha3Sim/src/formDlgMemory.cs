@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
-using HelloAloha3Common;
+using HelloAloha3.Common;
 
 namespace HelloAloha3Sim
 {
@@ -2702,6 +2702,7 @@ namespace HelloAloha3Sim
         public FormDlgMemory()
         {
             InitializeComponent();
+            this.FormClosing += new FormClosingEventHandler(this.FormDlgMemory_FormClosing);
         }
         #endregion
 
@@ -2781,6 +2782,14 @@ namespace HelloAloha3Sim
         }
 
         /// <summary>
+        /// OKで閉じるときは入力をチェックし、不備があれば閉じない
+        /// </summary>
+        private void FormDlgMemory_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.DialogResult == DialogResult.OK && !CheckFieldValues()) e.Cancel = true;
+        }
+
+        /// <summary>
         /// エラーダイアログ表示
         /// </summary>
         /// <param name="msg">エラーメッセージ</param>
@@ -2820,9 +2829,9 @@ namespace HelloAloha3Sim
                     }
 
                     DateTime dt;
-                    if (!DateTime.TryParse(ctrlNum.Text.Trim(), out dt))
+                    if (!DateTime.TryParse(ctrlTime.Text.Trim(), out dt))
                     {
-                        var msg = string.Format("No.{0} の電話番号を確認して下さい。", i);
+                        var msg = string.Format("No.{0} の着信日時を確認して下さい。", i);
                         ShowErrorDlg(msg);
                         return false;
                     }

@@ -4,14 +4,18 @@
  * HelloAloha3Sim.exe.config.
  *
  * FindWindow(className, title): the first top-level X11 window whose title (_NET_WM_NAME in
- * UTF-8, else WM_NAME) is exactly the given title; 0 when there is none or no display.
+ * UTF-8, else WM_NAME) is exactly the given title; 0 when there is none or no display. Windows of
+ * the calling process (as the X server tells through X-Resource) are passed over: a title that it has just changed may not
+ * have reached the X server yet, while on Windows the change is seen at once.
  * SendMessage(window, WM_CLOSE, ...): asks that window to close the way a window manager does,
  * with a WM_PROTOCOLS / WM_DELETE_WINDOW client message. Other messages are ignored.
  */
 #include <X11/Xlib.h>
 #include <X11/Xatom.h>
+#include <X11/extensions/XRes.h>
 #include <stdlib.h>
 #include <string.h>
+#include <unistd.h>
 
 #define WM_CLOSE 0x0010
 
@@ -37,6 +41,23 @@ static char *window_title(Display *dpy, Window w)
     return name;
 }
 
+static int is_own_window(Display *dpy, Window w)
+{
+    XResClientIdSpec spec;
+    XResClientIdValue *ids = NULL;
+    long i, count = 0;
+    int own = 0;
+
+    /* ask the X server which client made the window, and that client's process */
+    spec.client = w;
+    spec.mask = XRES_CLIENT_ID_PID_MASK;
+    if (XResQueryClientIds(dpy, 1, &spec, &count, &ids) != Success) return 0;
+    for (i = 0; i < count; i++)
+        if (ids[i].spec.mask == XRES_CLIENT_ID_PID_MASK && XResGetClientPid(&ids[i]) == getpid()) own = 1;
+    XResClientIdsDestroy(count, ids);
+    return own;
+}
+
 static Window find_window(Display *dpy, Window parent, const char *title, int depth)
 {
     Window root, dummy, *children = NULL, found = 0;
@@ -45,7 +66,7 @@ static Window find_window(Display *dpy, Window parent, const char *title, int de
     if (!XQueryTree(dpy, parent, &root, &dummy, &children, &n)) return 0;
     for (i = 0; i < n && !found; i++) {
         char *name = window_title(dpy, children[i]);
-        if (name != NULL && strcmp(name, title) == 0) found = children[i];
+        if (name != NULL && strcmp(name, title) == 0 && !is_own_window(dpy, children[i])) found = children[i];
         free(name);
     }
     /* a window manager may put each top-level window into a frame of its own */
