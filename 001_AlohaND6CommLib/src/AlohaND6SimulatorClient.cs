@@ -134,6 +134,13 @@ namespace AlohaND6CommLib
         {
             CheckActive();
         }
+
+        /// <summary>
+        /// 発着信トランザクションはシミュレータが終わらせるので、ここで消すものはない
+        /// </summary>
+        public void ClearIncomingTransaction()
+        {
+        }
         #endregion
 
         #region [ private method ]

@@ -23,5 +23,6 @@ namespace AlohaND6CommLib
         List<string> GetBlocNumbNumbers2(bool isBloc, int timeout = 2000 * 6);
         AlohaND6ReadMemoryExtPacket ReadMemoryExt(int addr, int timeout = 500);
         void SetAlohaTime(DateTime time, int timeout = 500);
+        void ClearIncomingTransaction();
     }
 }

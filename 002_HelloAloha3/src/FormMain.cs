@@ -319,7 +319,7 @@ namespace HelloAloha3
         {
             try
             {
-                this.BeginInvoke(new Action<GroupEventArgs>(DoGroupEvent), e);
+                this.BeginInvoke(new Action<IAlohaND6Link, GroupEventArgs>(DoGroupEvent), (IAlohaND6Link)sender, e);
             }
             catch (InvalidOperationException)
             {
@@ -329,7 +329,7 @@ namespace HelloAloha3
         /// <summary>
         /// 発着信トランザクションの処理（フォームのスレッド）
         /// </summary>
-        private static void DoGroupEvent(GroupEventArgs e)
+        private static void DoGroupEvent(IAlohaND6Link link, GroupEventArgs e)
         {
             AppData.State.LastAlohaGroupEventArgs = e;
 
@@ -348,13 +348,23 @@ namespace HelloAloha3
                     row.PhoneNumber = e.IncomingNumber;
                 }
 
-                if (!(AppData.State.CurrentSettings.IsIncomingBlockNoDisp && IsRefusedNumber(e.IncomingNumber)))
+                bool refused = IsRefusedNumber(e.IncomingNumber);
+                if (!(AppData.State.CurrentSettings.IsIncomingBlockNoDisp && refused))
                     FormPhoneNumberEdit.ShowReadOnly(row);
 
                 if (AppData.State.CurrentSettings.IsIncomingCommandExecuting && !string.IsNullOrEmpty(row.ExecCmd))
                 {
                     try { Process.Start(row.ExecCmd); }
                     catch (Exception ex) { AlohaCommon.ShowErrorDialog(ex.Message); }
+                }
+
+                if (refused)
+                {
+                    // 拒否された着信には受話器のイベントが来ないので、ここでトランザクションを終える
+                    link.ClearIncomingTransaction();
+                    GroupEventArgs end = e.Clone();
+                    end.EventType = AlohaND6ReceivePacket.ReceivePacketType.EndTrans;
+                    DoGroupEvent(link, end);
                 }
             }
             else if (e.EventType == AlohaND6ReceivePacket.ReceivePacketType.EventOffHook

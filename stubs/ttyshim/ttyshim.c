@@ -5,6 +5,8 @@
  * ioctl fails so, this one answers instead: setting lines does nothing, and reading them reports
  * RTS, DTR, CTS, DSR and CD as on. With ND6_CTS=off in the environment (read at each call) CTS
  * is reported off, as with a device that holds the line. Every other ioctl is passed through.
+ * A pty also has no data bits or parity: it keeps 8 bits without parity, and glibc's tcsetattr
+ * then fails with EINVAL; on a pty that is taken as success, as the line settings of a port.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -13,6 +15,8 @@
 #include <stdlib.h>
 #include <string.h>
 #include <sys/ioctl.h>
+#include <termios.h>
+#include <unistd.h>
 
 int ioctl(int fd, unsigned long request, ...)
 {
@@ -43,4 +47,16 @@ int ioctl(int fd, unsigned long request, ...)
     default:
         return ret;
     }
+}
+
+int tcsetattr(int fd, int action, const struct termios *termios_p)
+{
+    static int (*real_tcsetattr)(int, int, const struct termios *) = NULL;
+    const char *name;
+    int ret;
+
+    if (real_tcsetattr == NULL) real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
+    ret = real_tcsetattr(fd, action, termios_p);
+    if (ret != 0 && errno == EINVAL && (name = ttyname(fd)) != NULL && strncmp(name, "/dev/pts/", 9) == 0) return 0;
+    return ret;
 }

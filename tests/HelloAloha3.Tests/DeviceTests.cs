@@ -31,7 +31,8 @@ namespace HelloAloha3.Tests
         public void Dispose()
         {
             Device.Stop();
-            m_socat.Kill();
+            // SIGTERM, so that socat removes its links
+            Process.Start("kill", m_socat.Id.ToString()).WaitForExit();
             m_socat.WaitForExit();
         }
     }

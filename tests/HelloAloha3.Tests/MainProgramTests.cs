@@ -15,16 +15,24 @@ namespace HelloAloha3.Tests
     /// </summary>
     public abstract class MainProgramFixture : IDisposable
     {
-        protected static string Dir { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+        public static string Dir { get { return AppDomain.CurrentDomain.BaseDirectory; } }
 
         protected MainProgramFixture(string settings = "[Settings]\nAlohaND6Port=TEST\n[Settings.Simulators]\nTEST=localhost,9\n")
+        {
+            PrepareFiles(settings);
+        }
+
+        public static void PrepareFiles(string settings)
         {
             foreach (string f in new[] { "HelloAloha3.ini", "HelloAloha3-bounds.ini", "HelloAloha3.db3" })
                 File.Delete(Path.Combine(Dir, f));
             File.WriteAllText(Path.Combine(Dir, "HelloAloha3.ini"), settings);
+            // as at a fresh start of the program
+            AppData.State.LastAlohaGroupEventArgs = new AlohaND6CommLib.GroupEventArgs();
+            AppData.State.LastFinishedAlohaIncomingTransId = 0;
         }
 
-        protected HelloAloha3.FormMain ShowMain()
+        public static HelloAloha3.FormMain ShowMain()
         {
             var main = new HelloAloha3.FormMain();
             main.Show();
@@ -32,7 +40,7 @@ namespace HelloAloha3.Tests
             return main;
         }
 
-        protected static HelloAloha3Db Db() { return HelloAloha3Db.CreateInstance(); }
+        public static HelloAloha3Db Db() { return HelloAloha3Db.CreateInstance(); }
 
         public virtual void Dispose() { Ui.CloseAll(); }
     }

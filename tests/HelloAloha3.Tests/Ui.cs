@@ -71,7 +71,14 @@ namespace HelloAloha3.Tests
         {
             foreach (Control c in root.Controls)
             {
-                if (c is Button && c.Text == text && c.Enabled) { ((Button)c).PerformClick(); return true; }
+                if (c is Button && c.Text == text && c.Enabled)
+                {
+                    // a button on a tab page is clicked as a person would: after choosing that page
+                    for (Control p = c.Parent; p != null; p = p.Parent)
+                        if (p is TabPage) ((TabControl)p.Parent).SelectedTab = (TabPage)p;
+                    ((Button)c).PerformClick();
+                    return true;
+                }
                 if (Click(c, text)) return true;
             }
             return false;
