@@ -85,9 +85,14 @@ namespace HelloAloha3
         public static void DoDataInserted(PhoneNumberRow row)
         {
             if (s_instance == null) return;
+            s_instance.AddItem(row);
+        }
+
+        private void AddItem(PhoneNumberRow row)
+        {
             ListViewItem item = new ListViewItem();
             SetItem(item, row);
-            s_instance.lvPhoneNumbers.Items.Add(item);
+            lvPhoneNumbers.Items.Add(item);
         }
 
         private static void SetItem(ListViewItem item, PhoneNumberRow row)
@@ -109,12 +114,7 @@ namespace HelloAloha3
                 rows = (List<PhoneNumberRow>)DataTableConverter.FromDataTable(dt, typeof(PhoneNumberRow));
             }
             lvPhoneNumbers.BeginUpdate();
-            foreach (PhoneNumberRow row in rows)
-            {
-                ListViewItem item = new ListViewItem();
-                SetItem(item, row);
-                lvPhoneNumbers.Items.Add(item);
-            }
+            foreach (PhoneNumberRow row in rows) AddItem(row);
             lvPhoneNumbers.EndUpdate();
         }
 
