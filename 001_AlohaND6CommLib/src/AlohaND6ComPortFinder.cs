@@ -122,7 +122,7 @@ namespace AlohaND6CommLib
                     comm.Open();
                     var answer = comm.CheckCon(150);
                     if (answer.Equals("ALOHA")) foundPorts.Add(comName);
-                    if (m_firstOnly) break;
+                    if (m_firstOnly && foundPorts.Count > 0) break;
                 }
                 catch
                 { }

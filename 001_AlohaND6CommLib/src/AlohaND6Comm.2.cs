@@ -439,7 +439,7 @@ namespace AlohaND6CommLib
             while (m_receiveBuffer.Count > 0)
             {
                 //先頭文字がSTXでない場合スキップ
-                while (m_receiveBuffer[0] != ALOHA_ND6_STX)
+                while (m_receiveBuffer.Count > 0 && m_receiveBuffer[0] != ALOHA_ND6_STX)
                 {
                     bool hasEOT = false;
                     for (int i = 0; i < m_receiveBuffer.Count; i++)
@@ -1778,7 +1778,7 @@ namespace AlohaND6CommLib
                     string s = comm.CheckCon(150);
                     if (s.Equals("ALOHA"))
                         resultPortNames.Add(portName);
-                    if (firstOnly)
+                    if (firstOnly && resultPortNames.Count > 0)
                         break;
                 }
                 catch

@@ -167,13 +167,12 @@ namespace AlohaND6CommLib
             this.CheckAndReallocateBuffer(count);
 
             int canCopyFromTail = m_buffer.Length - m_tail;
-            // After a copy without wrapping, m_tail can equal the array length. The next Enqueue
-            // then finds no room at the end and continues from index 0.
+            // A copy that ends exactly at the array end wraps m_tail to 0, like m_head in Dequeue.
             if (count <= canCopyFromTail)
             {
                 // 末尾から分まではまるごとコピーできる
                 Buffer.BlockCopy(buffer, offset, m_buffer, m_tail, count);
-                m_tail += count;
+                m_tail = (m_tail + count) % m_buffer.Length;
             }
             else
             {

@@ -43,6 +43,21 @@ namespace HelloAloha3.Tests
         }
 
         [Fact]
+        public void RingByteBufferFilledToTheArrayEndWraps()
+        {
+            var ring = new RingByteBuffer(8);
+            var out8 = new byte[8];
+            ring.Enqueue(Seq(1, 5), 0, 5);
+            ring.Dequeue(out8, 0, 5);
+            ring.Enqueue(Seq(6, 3), 0, 3);              // ends exactly at the array end
+            Assert.Equal(3, ring.Dequeue(out8, 0, 8));
+            Assert.Equal(0, ring.Count);
+            ring.Enqueue(Seq(9, 2), 0, 2);
+            Assert.Equal(2, ring.Count);
+            Assert.Equal(9, ring[0]);
+        }
+
+        [Fact]
         public void GroupEventArgsFollowsTheCall()
         {
             var t0 = new DateTime(2024, 3, 15, 10, 0, 0);

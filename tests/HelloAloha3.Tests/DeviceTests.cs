@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Threading;
 using AlohaND6CommLib;
 using Xunit;
@@ -15,17 +16,19 @@ namespace HelloAloha3.Tests
     {
         readonly Process m_socat;
         public readonly string AppPort;
+        public readonly string DevPort;
         public readonly ND6Device.ND6Device Device;
 
-        public PtyDevice(string appPort = null)
+        /// <param name="start">false: the stand-in does not answer, the test talks on DevPort itself</param>
+        public PtyDevice(string appPort = null, bool start = true)
         {
             string id = Guid.NewGuid().ToString("N").Substring(0, 8);
             AppPort = appPort ?? "/tmp/nd6-" + id + "-app";
-            string devPort = "/tmp/nd6-" + id + "-dev";
-            m_socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={AppPort} pty,raw,echo=0,link={devPort}") { UseShellExecute = false });
-            Wait.Until(() => File.Exists(AppPort) && File.Exists(devPort), 5000);
-            Device = new ND6Device.ND6Device(devPort);
-            Device.Start();
+            DevPort = "/tmp/nd6-" + id + "-dev";
+            m_socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={AppPort} pty,raw,echo=0,link={DevPort}") { UseShellExecute = false });
+            Wait.Until(() => File.Exists(AppPort) && File.Exists(DevPort), 5000);
+            Device = new ND6Device.ND6Device(DevPort);
+            if (start) Device.Start();
         }
 
         public void Dispose()
@@ -210,6 +213,45 @@ namespace HelloAloha3.Tests
             m_pty.Device.IsSilent = true;
             ex = Assert.Throws<AlohaND6CommException>(() => m_comm.GetKanriCode());
             Assert.Equal(AlohaND6CommException.ErrorNumberDef.WaitResponseTimeout, ex.ErrorNumber);
+        }
+
+        [Fact]
+        public void BytesWithoutAFrameAreDroppedBeforeTheNextFrame()
+        {
+            using (var port = new FileStream(m_pty.DevPort, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+                port.Write(Encoding.ASCII.GetBytes("HELLO"), 0, 5);
+            Thread.Sleep(300);
+            m_pty.Device.Call("0312345678");
+            Assert.True(Wait.Until(() => GroupEvents().Length == 1));
+            Assert.Equal("EventIncoming", GroupEvents()[0].Split(' ')[0]);
+        }
+
+        [Fact]
+        public void PortSearchForTheFirstAlohaPassesAnotherDevice()
+        {
+            using (var other = new PtyDevice("/dev/ttyUSB92", false))
+            using (var aloha = new PtyDevice("/dev/ttyUSB93"))
+            using (var input = new FileStream(other.DevPort, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+            using (var output = new FileStream(other.DevPort, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+            {
+                new Thread(() =>
+                {
+                    try
+                    {
+                        for (int b; (b = input.ReadByte()) >= 0; )
+                            if (b == 0x03) { output.Write(Encoding.ASCII.GetBytes("\u0002OTHER\u0003"), 0, 7); output.Flush(); }
+                    }
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
+
+                Assert.Equal(new[] { aloha.AppPort }, AlohaND6Comm.EnumAlohaConCommPortNames(true));
+                var finder = new AlohaND6ComPortFinder(true);
+                AlohaND6ComPortFinder.FinishedEventArgs result = null;
+                finder.Finished += (s, e) => result = e;
+                finder.Start();
+                Assert.True(Wait.Until(() => result != null, 10000));
+                Assert.Equal(new[] { aloha.AppPort }, result.FoundPortNames);
+            }
         }
 
         [Fact]
