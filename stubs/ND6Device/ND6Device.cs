@@ -43,7 +43,12 @@ namespace ND6Device
         public bool IsSilent { get; set; }
         #endregion
 
+        /// <summary>
+        /// 読み込み用と書き込み用で別のストリーム（Mono の FileStream は読み書きで1つのバッファを共有し、
+        /// 読んだ要求を応答の前に書き戻してしまうため）
+        /// </summary>
         private Stream m_port;
+        private Stream m_portOut;
         private MemoryRecord m_call = null;
         private Thread m_thread;
         public TextWriter Log { get; set; } = TextWriter.Null;
@@ -55,7 +60,8 @@ namespace ND6Device
 
         public ND6Device(string portPath)
         {
-            m_port = new FileStream(portPath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            m_port = new FileStream(portPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+            m_portOut = new FileStream(portPath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
         }
 
         public void Start()
@@ -68,6 +74,7 @@ namespace ND6Device
         public void Stop()
         {
             m_port.Dispose();
+            m_portOut.Dispose();
         }
 
         #region 着信の操作
@@ -114,10 +121,10 @@ namespace ND6Device
             frame[0] = STX;
             Encoding.ASCII.GetBytes(body, 0, body.Length, frame, 1);
             frame[frame.Length - 1] = ETX;
-            lock (m_port)
+            lock (m_portOut)
             {
-                m_port.Write(frame, 0, frame.Length);
-                m_port.Flush();
+                m_portOut.Write(frame, 0, frame.Length);
+                m_portOut.Flush();
             }
             Log.WriteLine("> " + body);
         }
