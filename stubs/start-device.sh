@@ -22,5 +22,7 @@ grep -q '^\[Settings\]' "$ini" || printf '[Settings]\n' >> "$ini"
 if grep -q '^AlohaND6Port=' "$ini"; then sed -i "s|^AlohaND6Port=.*|AlohaND6Port=$port|" "$ini"
 else sed -i "s|^\[Settings\]|[Settings]\nAlohaND6Port=$port|" "$ini"; fi
 
-(cd "$app" && LD_PRELOAD=$top/stubs/bin/libttyshim.so mono HelloAloha3.exe &)
+(cd "$app" && LD_PRELOAD=$top/stubs/bin/libttyshim.so exec mono HelloAloha3.exe) &
+app_pid=$!
+trap 'kill $socat_pid $app_pid 2>/dev/null' EXIT
 mono "$top/stubs/ND6Device/bin/Debug/net48/ND6Device.exe" /tmp/nd6-dev
