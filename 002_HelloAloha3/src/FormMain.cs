@@ -337,10 +337,21 @@ namespace HelloAloha3
             {
                 if (AppData.State.CurrentSettings.IsPlayIncomingSound) IncomingSound.Play();
 
+                // 登録済みの番号は着信時に着信日時を更新してから画面に渡す
                 PhoneNumberRow row;
                 using (HelloAloha3Db db = HelloAloha3Db.CreateInstance())
                 {
                     row = db.FindPhoneNumberByNumber(e.IncomingNumber);
+                    if (row != null)
+                    {
+                        Dictionary<string, object> setParams = new Dictionary<string, object>();
+                        setParams["prev_incoming_date"] = row.LastIncomingDate;
+                        setParams["last_incoming_date"] = e.IncomingTimePc.ToString("yyyy/MM/dd HH:mm:ss");
+                        Dictionary<string, object> whereParams = new Dictionary<string, object>();
+                        whereParams["phone_number"] = e.IncomingNumber;
+                        db.Update("phone_numbers", setParams, whereParams);
+                        row = db.FindPhoneNumberByNumber(e.IncomingNumber);
+                    }
                 }
                 if (row == null)
                 {
@@ -392,7 +403,7 @@ namespace HelloAloha3
         }
 
         /// <summary>
-        /// 着信履歴に追加して上限を超えた分を消し、登録済みの番号の着信日時を更新する
+        /// 着信履歴に追加して上限を超えた分を消す
         /// </summary>
         private static void SaveIncomingHistory(GroupEventArgs e)
         {
@@ -406,17 +417,6 @@ namespace HelloAloha3
                 history["marked"] = 0;
                 db.Insert("incoming_numbers", history);
                 db.RegulateIncomingNumbersTrans(AppData.Const.MAX_INCOMING_NUMBERS_COUNT);
-
-                PhoneNumberRow row = db.FindPhoneNumberByNumber(e.IncomingNumber);
-                if (row != null)
-                {
-                    Dictionary<string, object> setParams = new Dictionary<string, object>();
-                    setParams["prev_incoming_date"] = row.LastIncomingDate;
-                    setParams["last_incoming_date"] = incomingDate;
-                    Dictionary<string, object> whereParams = new Dictionary<string, object>();
-                    whereParams["phone_number"] = e.IncomingNumber;
-                    db.Update("phone_numbers", setParams, whereParams);
-                }
             }
         }
 

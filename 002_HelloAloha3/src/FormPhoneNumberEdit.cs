@@ -296,8 +296,8 @@ namespace HelloAloha3
 				}
 				else
 				{
-					// While the call is still ringing or talking, the row has not yet moved its
-					// dates, so the previous date is shown.
+					// While the call is still ringing or talking, the row has already moved its
+					// dates at the incoming event, so its previous date is the call before this one.
 					txtPrevIncomingTime.Text = srcRow.PrevIncomingDate;
 				}
 			}

@@ -156,8 +156,17 @@ namespace HelloAloha3.Tests
                 Assert.Equal("0312345678", db.FindIncomingPhoneNumber(1, date).PhoneNumber);
             }
 
+            string first = AppData.State.LastAlohaGroupEventArgs.IncomingTimePc.ToString("yyyy/MM/dd HH:mm:ss");
             Assert.True(Wait.Until(() => Ui.Find<Button>(m_sim, "btnSendAndCancel").Text == "発信開始"));
             Ui.Click(m_sim, "発信開始");
+            Assert.True(Wait.Until(() => AppData.State.LastFinishedAlohaIncomingTransId != AppData.State.LastAlohaGroupEventArgs.TransId));
+            Assert.True(Wait.Until(() => Ui.Find<TextBox>(edit, "txtPrevIncomingTime").Text == first), Ui.Find<TextBox>(edit, "txtPrevIncomingTime").Text);
+            using (var db = Main.Db())
+            {
+                PhoneNumberRow row = db.FindPhoneNumberByNumber("0312345678");
+                Assert.Equal(first, row.PrevIncomingDate);
+                Assert.Equal(AppData.State.LastAlohaGroupEventArgs.IncomingTimePc.ToString("yyyy/MM/dd HH:mm:ss"), row.LastIncomingDate);
+            }
             Ui.Click(m_sim, "発信停止");
             Assert.True(Wait.Until(() => Ui.Find<TextBox>(edit, "txtOnHookSeconds").Text == "未応答"));
 
