@@ -662,14 +662,14 @@ namespace HelloAloha3
 					{
 						// 前回値を退避
 						m_prevIncomingDate = m_lastIncomingDate;
-						// 最終着信日時を直近の着信日時で置き換える必要がある。
-						m_lastIncomingDate = args.IncomingTimePc.ToString("yyyy/MM/dd HH:mm:ss");
 						// 最終着信番号のタイプが通常番の場合
 						if (args.IncomingNumberType == AlohaND6Packet.PhoneNumberType.ValidNumber)
 						{
 							txtPrevIncomingTime.Text = m_prevIncomingDate;
 						}
 					}
+					// 最終着信日時を直近の着信日時で置き換える必要がある。
+					m_lastIncomingDate = args.IncomingTimePc.ToString("yyyy/MM/dd HH:mm:ss");
 					// Recorded after the shift so the dates move only once per TransId, even
 					// though the timer fires repeatedly.
 					m_prevIncomingTransId = args.TransId;

@@ -179,6 +179,28 @@ namespace HelloAloha3.Tests
             using (var db = Main.Db()) Assert.Equal(3, db.GetIncomingNumberTotalRowCount());
         }
 
+        [Fact]
+        public void PhoneWindowOpenedBeforeTheCallsShowsThePreviousCall()
+        {
+            Main.ShowMain();
+            using (var db = Main.Db())
+            {
+                db.Insert("phone_numbers", new Dictionary<string, object> { ["phone_number"] = "0355556666", ["owner_name"] = "佐藤" });
+                HelloAloha3.FormPhoneNumberEdit.ShowEdit(db.FindPhoneNumberByNumber("0355556666"));
+            }
+            var edit = Ui.OpenForm<HelloAloha3.FormPhoneNumberEdit>();
+            ShowSimulator();
+            Assert.True(Connected("TEST"));
+            Ui.Find<ComboBox>(m_sim, "cboNumber").Text = "0355556666";
+            Ui.Click(m_sim, "発信開始");
+            Ui.Click(m_sim, "発信停止");
+            Assert.True(Wait.Until(() => Ui.Find<TextBox>(edit, "txtOnHookSeconds").Text == "未応答"));
+            string first = AppData.State.LastAlohaGroupEventArgs.IncomingTimePc.ToString("yyyy/MM/dd HH:mm:ss");
+            Assert.True(Wait.Until(() => Ui.Find<Button>(m_sim, "btnSendAndCancel").Text == "発信開始"));
+            Ui.Click(m_sim, "発信開始");
+            Assert.True(Wait.Until(() => Ui.Find<TextBox>(edit, "txtPrevIncomingTime").Text == first), Ui.Find<TextBox>(edit, "txtPrevIncomingTime").Text);
+        }
+
         static Form[] OpenForms()
         {
             var forms = new List<Form>();
