@@ -540,7 +540,9 @@ namespace AlohaND6CommLib
                     else
                         packetOffHookUr = null;
 
-                    m_eventPackets.Enqueue(packetOffHookUr);
+                    // A frame with any other code is dropped, so it never reaches DoAlohaEvent.
+                    if (packetOffHookUr != null)
+                        m_eventPackets.Enqueue(packetOffHookUr);
                 }
                 //メモリ読み出し応答（拡張）
                 else if (idxEOT == 42)

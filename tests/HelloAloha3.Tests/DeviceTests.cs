@@ -216,14 +216,19 @@ namespace HelloAloha3.Tests
         }
 
         [Fact]
-        public void BytesWithoutAFrameAreDroppedBeforeTheNextFrame()
+        public void StrayBytesAndUnknownEventsAreDroppedBeforeTheNextFrame()
         {
-            using (var port = new FileStream(m_pty.DevPort, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
-                port.Write(Encoding.ASCII.GetBytes("HELLO"), 0, 5);
-            Thread.Sleep(300);
+            // "HELLO" is no frame; the 13-byte event frame carries the unknown code XX
+            foreach (string stray in new[] { "HELLO", "\u0002121351030XX\u0003" })
+            {
+                using (var port = new FileStream(m_pty.DevPort, FileMode.Open, FileAccess.Write, FileShare.ReadWrite))
+                    port.Write(Encoding.ASCII.GetBytes(stray), 0, stray.Length);
+                Thread.Sleep(300);
+            }
             m_pty.Device.Call("0312345678");
             Assert.True(Wait.Until(() => GroupEvents().Length == 1));
             Assert.Equal("EventIncoming", GroupEvents()[0].Split(' ')[0]);
+            Assert.True(m_comm.Active);
         }
 
         [Fact]
