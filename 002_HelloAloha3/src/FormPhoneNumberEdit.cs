@@ -527,34 +527,35 @@ namespace HelloAloha3
 			}
 			else
 			{
-				// DBに登録されているレコード数を調べる。
-				using (HelloAloha3Db V2Db = HelloAloha3Db.CreateInstance())
-				{
-					// The 50,000 limit applies only to new numbers. Updating an existing number is
-					// still allowed when the table is full.
-					if (!V2Db.IsPhoneNumberExists(row.PhoneNumber))
-					{
-						if (V2Db.GetPhoneNumberTotalRowCount() >= 50000)
-						{
-							String msg = String.Format("既に登録が {0} 件に達しているためこれ以上登録できません。", 50000);
-							System.Windows.Forms.MessageBox.Show(msg, "エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-							return;
-						}
-					}
-				}
-
-				// 登録の確認
-				if (System.Windows.Forms.MessageBox.Show("保存してもよろしいですか？",
-					 "確認", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question)
-					  != System.Windows.Forms.DialogResult.Yes)
-				{
-					return;
-				}
-
-				// 登録
+				// The count check is inside the try too, so a database that cannot be opened or read
+				// shows the save error instead of escaping the click handler.
 				try
 				{
+					// DBに登録されているレコード数を調べる。
+					using (HelloAloha3Db V2Db = HelloAloha3Db.CreateInstance())
+					{
+						// The 50,000 limit applies only to new numbers. Updating an existing number is
+						// still allowed when the table is full.
+						if (!V2Db.IsPhoneNumberExists(row.PhoneNumber))
+						{
+							if (V2Db.GetPhoneNumberTotalRowCount() >= 50000)
+							{
+								String msg = String.Format("既に登録が {0} 件に達しているためこれ以上登録できません。", 50000);
+								System.Windows.Forms.MessageBox.Show(msg, "エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+								return;
+							}
+						}
+					}
 
+					// 登録の確認
+					if (System.Windows.Forms.MessageBox.Show("保存してもよろしいですか？",
+						 "確認", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question)
+						  != System.Windows.Forms.DialogResult.Yes)
+					{
+						return;
+					}
+
+					// 登録
 					// Whether the number exists is checked again on a fresh connection after the
 					// confirmation dialog, and that second result decides between update and
 					// insert.

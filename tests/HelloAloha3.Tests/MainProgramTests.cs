@@ -149,6 +149,12 @@ namespace HelloAloha3.Tests
                 Ui.Click(edit, "保存");
                 Assert.Equal(2, lv.Items.Count);
 
+                // a database that cannot be read gives the save error, from the first check on
+                File.Delete(Path.Combine(Dir, "HelloAloha3.db3"));
+                Ui.Find<TextBox>(edit, "txtPhoneNumber").Text = "0388888888";
+                Ui.Click(edit, "保存");
+                Assert.StartsWith("エラー: 保存できませんでした。", dialogs.Seen[dialogs.Seen.Count - 1]);
+
                 list.Bounds = new Rectangle(30, 40, 500, 300);
                 Application.DoEvents();
                 list.Close();
