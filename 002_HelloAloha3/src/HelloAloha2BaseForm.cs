@@ -57,15 +57,16 @@ namespace HelloAloha3
             m_delayedResizeTimer.Tick += new EventHandler(m_delayedResizeTimer_Tick);
 
 
-            // Font size 0, and any value other than 1 to 3, keeps factor 1.0; for example, a
-            // 400x300 form at size 2 becomes 600x450.
+            // Font size 0, and any value other than 1 to 3, keeps factor 1.0. The factors are the
+            // point sizes 12, 16 and 20 over the design's 9, as in RearrangeControls and in the
+            // settings check below; for example, a 400x300 form at size 2 becomes 711x533.
             double sizeFactor = 1.0;
             if (CurrentDispFontSize == 1)
-                sizeFactor = 1.25;
+                sizeFactor = 4 / 3d;
             else if (CurrentDispFontSize == 2)
-                sizeFactor = 1.5;
+                sizeFactor = 16 / 9d;
             else if (CurrentDispFontSize == 3)
-                sizeFactor = 1.75;
+                sizeFactor = 20 / 9d;
 
             newRect = new Rectangle(newRect.Left, newRect.Top, (int)(newRect.Width * sizeFactor), (int)(newRect.Height * sizeFactor));
             Bounds = newRect;
