@@ -51,12 +51,14 @@ namespace HelloAloha3 {
                 // OKボタンを押された。
                 edittedNumberList = f.GetFieldValues();
                 WindowsPosSize.FormBlocNumbNumberListEdit = f.Bounds;
+                f.Dispose();
                 return true;
             }
             else {
                 // OKボタンを押されていない。
                 edittedNumberList = initNumerList;  // 出力引数もセットしておく。
                 WindowsPosSize.FormBlocNumbNumberListEdit = f.Bounds;
+                f.Dispose();
                 return false;
             }
         }
@@ -266,7 +268,16 @@ namespace HelloAloha3 {
         private void btnImport_Click(object sender, EventArgs e) {
             if (openFileDialogCsv.ShowDialog() != DialogResult.OK) return;
             // import
-            string[] lines = File.ReadAllLines(openFileDialogCsv.FileName);
+            string[] lines;
+            // A file that cannot be read, for example one that another program holds open, gets
+            // the same message as a file that cannot be imported.
+            try {
+                lines = File.ReadAllLines(openFileDialogCsv.FileName);
+            }
+            catch (Exception) {
+                MessageBox.Show("インポートできないファイルです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             for (int i = 0; i < lines.Length; i++) {
                 if (lines[i].Trim().Length > 20) {
                     MessageBox.Show("インポートできないファイルです。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -293,7 +304,14 @@ namespace HelloAloha3 {
             foreach (TextBox text in m_txtBlocNumberXXList) {
                 fileContent += text.Text.Trim() + "\r\n";
             }
-            File.WriteAllText(saveFileDialogCsv.FileName, fileContent);
+            // A file that cannot be written, for example one that another program holds open,
+            // shows the reason instead of ending the program.
+            try {
+                File.WriteAllText(saveFileDialogCsv.FileName, fileContent);
+            }
+            catch (Exception ex) {
+                MessageBox.Show("エクスポートできませんでした。\r\n" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #endregion
 
