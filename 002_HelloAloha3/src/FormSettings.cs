@@ -67,9 +67,9 @@ namespace HelloAloha3
             this.rboPlayIncomingSoundDefault.Checked = (AppSettings.Default.PlayIncomingSoundMode == 0);
             this.rboPlayIncomingSoundSpecific.Checked = (AppSettings.Default.PlayIncomingSoundMode == 1);
             this.txtIncomingSoundFileName.Text = AppSettings.Default.IncomingSoundFileName;
-            // Called directly for the same reason, so the file box enable state matches the loaded
-            // mode.
-            rboPlayIncomingSoundDefault_CheckedChanged(null, null);
+            // Called directly for the same reason, so the mode buttons, the file box and the select
+            // button match the loaded sound switch and mode (all off while sound is off).
+            chkPlayIncomingSound_CheckedChanged(null, null);
 
             this.chkAutoSetAlohaTime.Checked = AppSettings.Default.IsAutoSetAlohaTime;
             // NumericUpDown.Value throws ArgumentOutOfRangeException outside 0..23 or 0..59. A
@@ -298,11 +298,12 @@ namespace HelloAloha3
                 AppData.AlohaRequest.IsChangeTypeRequested = true; // 要求...
 
                 // Deadline is 150000 ms (150 s) from now on the Environment.TickCount clock. The
-                // loop ends once the request flag is cleared or the deadline passes.
+                // loop ends once the request flag is cleared or the deadline passes. The clock is
+                // compared by difference, so its wrap past int.MaxValue does not end the wait.
                 int waitTime = Environment.TickCount + 150000;
                 while (AppData.AlohaRequest.IsChangeTypeRequested)
                 {
-                    if(Environment.TickCount > waitTime)
+                    if(Environment.TickCount - waitTime > 0)
                     {
                         break;
                     }
@@ -357,7 +358,7 @@ namespace HelloAloha3
                 int waitTime = Environment.TickCount + 150000;
                 while (AppData.AlohaRequest.IsChangeBlocNumbModeRequested)
                 {
-                    if (Environment.TickCount > waitTime)
+                    if (Environment.TickCount - waitTime > 0)
                     {
                         break;
                     }
@@ -403,7 +404,7 @@ namespace HelloAloha3
                 int waitTime = Environment.TickCount + 150000;
                 while (AppData.AlohaRequest.IsChangeBlocNumbersRequested)
                 {
-                    if (Environment.TickCount > waitTime)
+                    if (Environment.TickCount - waitTime > 0)
                     {
                         break;
                     }
@@ -450,7 +451,7 @@ namespace HelloAloha3
                 int waitTime = Environment.TickCount + 150000;
                 while (AppData.AlohaRequest.IsChangeNumbNumbersRequested)
                 {
-                    if (Environment.TickCount > waitTime)
+                    if (Environment.TickCount - waitTime > 0)
                     {
                         break;
                     }
@@ -595,7 +596,7 @@ namespace HelloAloha3
                 int waitTime = Environment.TickCount + 150000;
                 while (AppData.AlohaRequest.IsChangeTimeRequested)
                 {
-                    if (Environment.TickCount > waitTime)
+                    if (Environment.TickCount - waitTime > 0)
                     {
                         break;
                     }
