@@ -293,7 +293,7 @@ namespace AlohaND6CommLib
             m_terminated = true;
             // Waits up to 3000 ms, in 10 ms steps, for the reader thread to notice m_terminated.
             int t = Environment.TickCount + 3000;
-            while (m_thread.IsAlive && Environment.TickCount < t)
+            while (m_thread.IsAlive && Environment.TickCount - t < 0)
                 Thread.Sleep(10);
 
             if (m_thread.IsAlive)
@@ -900,7 +900,7 @@ namespace AlohaND6CommLib
 
             int t;
             t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -929,7 +929,7 @@ namespace AlohaND6CommLib
             // The reply wait gets its own full timeout, counted from the end of the write.
             t = Environment.TickCount + timeout;
             int t1 = Environment.TickCount;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_lastReadMemoryExtPacket != null)
                 {
@@ -985,7 +985,7 @@ namespace AlohaND6CommLib
             msg[14] = ALOHA_ND6_ETX;
 
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1061,7 +1061,7 @@ namespace AlohaND6CommLib
             msg[21] = ALOHA_ND6_ETX;
 
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1108,7 +1108,7 @@ namespace AlohaND6CommLib
             msg[2] = ALOHA_ND6_ETX;
 
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1134,7 +1134,7 @@ namespace AlohaND6CommLib
 
             t = Environment.TickCount + timeout;
             int t1 = Environment.TickCount;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_lastGetKanriCodePacket != null)
                 {
@@ -1193,7 +1193,7 @@ namespace AlohaND6CommLib
             }
 
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1229,7 +1229,7 @@ namespace AlohaND6CommLib
 
             t = Environment.TickCount + timeout;
             int t1 = Environment.TickCount;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_lastOkNgResPacket != null)
                 {
@@ -1292,7 +1292,7 @@ namespace AlohaND6CommLib
             msg[5] = ALOHA_ND6_ETX;
 
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1328,7 +1328,7 @@ namespace AlohaND6CommLib
 
             t = Environment.TickCount + timeout;
             int t1 = Environment.TickCount;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_lastOkNgResPacket != null)
                 {
@@ -1377,7 +1377,7 @@ namespace AlohaND6CommLib
             msg[6] = ALOHA_ND6_ETX;
 
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1407,7 +1407,7 @@ namespace AlohaND6CommLib
 
             t = Environment.TickCount + timeout;
             int t1 = Environment.TickCount;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_lastGetTypeAndBlocNumbModePacket != null)
                 {
@@ -1476,7 +1476,7 @@ namespace AlohaND6CommLib
             // The default timeout of 1000 ms is longer than for the short commands, because a full
             // list takes longer to send at 9600 baud.
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1512,7 +1512,7 @@ namespace AlohaND6CommLib
 
             t = Environment.TickCount + timeout;
             int t1 = Environment.TickCount;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_lastOkNgResPacket != null)
                 {
@@ -1596,7 +1596,7 @@ namespace AlohaND6CommLib
             // Defaults to 12000 ms, longer than any other call, because the whole list has to
             // arrive before the frame's ETX.
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1632,7 +1632,7 @@ namespace AlohaND6CommLib
 
             t = Environment.TickCount + timeout;
             int t1 = Environment.TickCount;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_lastGetBlocNumbNumbersPacket != null)
                 {
@@ -1693,7 +1693,7 @@ namespace AlohaND6CommLib
             msg[4] = ALOHA_ND6_ETX;
 
             int t = Environment.TickCount + timeout;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_serialPort.CtsHolding)
                 {
@@ -1719,7 +1719,7 @@ namespace AlohaND6CommLib
 
             t = Environment.TickCount + timeout;
             int t1 = Environment.TickCount;
-            while (Environment.TickCount < t)
+            while (Environment.TickCount - t < 0)
             {
                 if (m_lastCheckConPacket != null)
                 {

@@ -176,7 +176,7 @@ namespace AlohaND6CommLib
                     object res;
                     if (m_lastResponses.TryGetValue(typeof(T), out res)) return (T)res;
                 }
-                if (Environment.TickCount >= t) break;
+                if (Environment.TickCount - t >= 0) break;
                 Thread.Sleep(10);
             }
             throw new AlohaND6CommException(AlohaND6CommException.ErrorNumberDef.WaitResponseTimeout, timeoutMessage);

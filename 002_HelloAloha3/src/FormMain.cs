@@ -161,7 +161,7 @@ namespace HelloAloha3
         private void WaitReconnect()
         {
             int t = Environment.TickCount + RECONNECT_WAIT;
-            while (!m_terminated && !AppData.AlohaRequest.IsDisconnectRequested && Environment.TickCount < t)
+            while (!m_terminated && !AppData.AlohaRequest.IsDisconnectRequested && Environment.TickCount - t < 0)
                 Thread.Sleep(50);
             AppData.AlohaRequest.IsDisconnectRequested = false;
         }
