@@ -43,9 +43,8 @@ namespace HelloAloha3Sim
 			var args = Environment.GetCommandLineArgs();
 			bool found = false;
 			string portName = "TEST";
-			// Only the argument right after "-P" should be the port name, but after "-P" is seen
-			// every later argument overwrites portName, so the last one wins. The default "TEST"
-			// is used when "-P" is absent.
+			// Only the argument right after "-P" is the port name; later arguments are not read.
+			// The default "TEST" is used when "-P" is absent.
 			for (int i = 1; i < args.Length; i++)
 			{
 				if (!found && args[i] == "-P")
@@ -56,6 +55,7 @@ namespace HelloAloha3Sim
 				if (found)
 				{
 					portName = args[i];
+					break;
 				}
 			}
 			AppSettings.AttachPortName = portName;
