@@ -217,7 +217,7 @@ namespace AlohaND6CommLib
 		/// Measures the time from incoming to unresponsive. It returns -1 when either time is
 		/// missing.
 		/// </summary>
-		public int CalcResponsivekSeconds()
+		public int CalcUnResponsiveSeconds()
 		{
 			if (IncomingTimePc == DateTime.MinValue || UnResponsiveTimePc == DateTime.MinValue)
 				return -1;
@@ -247,8 +247,7 @@ namespace AlohaND6CommLib
 		/// </summary>
 		public GroupEventArgs Clone()
 		{
-			GroupEventArgs clone = (GroupEventArgs)MemberwiseClone();
-			return clone;
+			return (GroupEventArgs)MemberwiseClone();
 		}
 
 	}

@@ -25,7 +25,7 @@ namespace AlohaND6CommLib
         /// <summary>
         /// 로그와 관련된 예외(있는 경우).
         /// </summary>
-        private Exception occuredExceion;
+        private Exception occurredException;
 
         /// <summary>
         /// 메서드 이름.
@@ -67,12 +67,12 @@ namespace AlohaND6CommLib
         /// <summary>
         /// 발생한 예외를 가져오거나 설정합니다.
         /// </summary>
-        public Exception OccuredExceion
+        public Exception OccurredException
         {
             // Holds null when the message has no related exception, so handlers must check it
             // before use.
-            get { return this.occuredExceion; }
-            set { this.occuredExceion = value; }
+            get { return this.occurredException; }
+            set { this.occurredException = value; }
         }
 
         /// <summary>

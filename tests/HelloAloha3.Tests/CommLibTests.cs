@@ -85,12 +85,12 @@ namespace HelloAloha3.Tests
             unanswered.UnResponsiveTimePc = t0.AddSeconds(30);
             Assert.False(unanswered.IsInTrans());
             Assert.Equal(GroupEventArgs.TransType.Unresponsive, unanswered.CheckTransType());
-            Assert.Equal(30, unanswered.CalcResponsivekSeconds());
+            Assert.Equal(30, unanswered.CalcUnResponsiveSeconds());
             Assert.Equal("0312345678", unanswered.IncomingNumber);
 
             unanswered.Clear();
             Assert.Null(unanswered.IncomingNumber);
-            Assert.Equal(-1, unanswered.CalcResponsivekSeconds());
+            Assert.Equal(-1, unanswered.CalcUnResponsiveSeconds());
         }
 
         [Fact]

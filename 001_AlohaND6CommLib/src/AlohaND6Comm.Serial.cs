@@ -42,7 +42,7 @@ namespace AlohaND6CommLib
         /// <summary>
         /// アロハイベントハンドラ
         /// </summary>
-        public delegate void AlohaEventHander(object sender, AlohaEventArgs e);
+        public delegate void AlohaEventHandler(object sender, AlohaEventArgs e);
 
         /// <summary>
         /// 発着信トランザクションハンドラ
@@ -103,7 +103,7 @@ namespace AlohaND6CommLib
         /// <summary>
         /// 受信バッファ
         /// </summary>
-        private RingByteBuffer m_receiveBuffer = new RingByteBuffer(4096);
+        private RingByteBuffer m_receiveBuffer = new RingByteBuffer(RingByteBuffer.DEFAULT_CAPACITY);
 
         /// <summary>
         /// イベントパケット
@@ -164,7 +164,7 @@ namespace AlohaND6CommLib
         /// <summary>
         /// アロハイベント
         /// </summary>
-        public event AlohaEventHander AlohaEvent;
+        public event AlohaEventHandler AlohaEvent;
         /// <summary>
         /// 発着信トランザクションイベント
         /// </summary>
@@ -189,7 +189,7 @@ namespace AlohaND6CommLib
                     TraceEventArgs e = new TraceEventArgs();
                     e.LogType = logType;
                     e.Message = message;
-                    e.OccuredExceion = ex;
+                    e.OccurredException = ex;
                     // Frame 1 is the method that called OutputTrace, so the reported method and
                     // line belong to the caller. The line is 0 when no symbol file is present.
                     s = new System.Diagnostics.StackFrame(1, true);
@@ -411,26 +411,17 @@ namespace AlohaND6CommLib
         /// </summary>
         private void CheckReceiveData()
         {
-            int a;
-
-            try
-            {
-                // Any exception from the port, for example after the device is unplugged,
-                // propagates and ends the reader thread through the catch in DoThreadProc.
-                a = m_serialPort.BytesToRead;
-            }
-            catch
-            {
-                throw;
-            }
+            // Any exception from the port, for example after the device is unplugged,
+            // propagates and ends the reader thread through the catch in DoThreadProc.
+            int bytesToRead = m_serialPort.BytesToRead;
 
 
-            if (a > 0)
+            if (bytesToRead > 0)
             {
-                byte[] buf = new byte[a];
+                byte[] buf = new byte[bytesToRead];
 
                 // Read can return fewer bytes than requested, so only n bytes are queued.
-                int n = m_serialPort.Read(buf, 0, a);
+                int n = m_serialPort.Read(buf, 0, bytesToRead);
                 m_receiveBuffer.Enqueue(buf, 0, n);
             }
 
@@ -441,18 +432,18 @@ namespace AlohaND6CommLib
                 //先頭文字がSTXでない場合スキップ
                 while (m_receiveBuffer.Count > 0 && m_receiveBuffer[0] != ALOHA_ND6_STX)
                 {
-                    bool hasEOT = false;
+                    bool hasEtx = false;
                     for (int i = 0; i < m_receiveBuffer.Count; i++)
                     {
                         if (m_receiveBuffer[i] == ALOHA_ND6_ETX)
                         {
-                            hasEOT = true;
+                            hasEtx = true;
                             m_receiveBuffer.Skip(i + 1);
                             break;
                         }
                     }
 
-                    if (!hasEOT)
+                    if (!hasEtx)
                     {
                         m_receiveBuffer.Clear();
                     }
@@ -464,40 +455,40 @@ namespace AlohaND6CommLib
                     return;
                 }
 
-                // idxEOT becomes the frame length including STX and ETX. 0 means no ETX has
+                // frameLength counts the frame from STX to ETX inclusive. 0 means no ETX has
                 // arrived yet. The partial frame is left untouched for the next poll.
-                int idxEOT = 0;
+                int frameLength = 0;
                 for (int i = 1; i < m_receiveBuffer.Count; i++)
                 {
                     if (m_receiveBuffer[i] == ALOHA_ND6_ETX)
                     {
-                        idxEOT = i + 1;
+                        frameLength = i + 1;
                         break;
                     }
                 }
-                if (idxEOT == 0)
+                if (frameLength == 0)
                 {
                     return;
                 }
 
                 // The complete frame is removed from the ring buffer before it is parsed. Any
                 // bytes after it stay for the next pass of the loop.
-                byte[] buf2 = new byte[idxEOT];
-                m_receiveBuffer.Dequeue(buf2, 0, idxEOT);
+                byte[] buf2 = new byte[frameLength];
+                m_receiveBuffer.Dequeue(buf2, 0, frameLength);
 
                 //スラッシュの検索
-                int readUnderBars = 0;
+                int slashCount = 0;
                 // Any '/' marks a block or allow number list. This test comes before the length
                 // tests, so a list frame is never taken for another reply just because its length
                 // matches.
-                for (int i = 0; i < idxEOT; i++)
+                for (int i = 0; i < frameLength; i++)
                 {
                     if (buf2[i] == (byte)'/')
-                        readUnderBars++;
+                        slashCount++;
                 }
 
                 //アロハ番号群
-                if (readUnderBars >= 1)
+                if (slashCount >= 1)
                 {
                     // Numbers gets the frame text without its leading STX and trailing ETX.
                     string data = Encoding.ASCII.GetString(buf2);
@@ -507,7 +498,7 @@ namespace AlohaND6CommLib
                     m_lastGetBlocNumbNumbersPacket = packetAlohaND6BlocNumbNumber;
                 }
                 //発信通知
-                else if (idxEOT == 31)
+                else if (frameLength == 31)
                 {
                     bool ret; DateTime h; string num; AlohaND6Packet.PhoneNumberType numType;
 
@@ -523,7 +514,7 @@ namespace AlohaND6CommLib
                     m_eventPackets.Enqueue(packetIncoming);
                 }
                 //ご都合OFF-Hook(13)／ご都合ON-HOOK(13)／応答不能(13)
-                else if (idxEOT == 13)
+                else if (frameLength == 13)
                 {
                     bool ret; DateTime h;
                     AlohaND6OnOffHookUrPacket packetOffHookUr = new AlohaND6OnOffHookUrPacket();
@@ -545,7 +536,7 @@ namespace AlohaND6CommLib
                         m_eventPackets.Enqueue(packetOffHookUr);
                 }
                 //メモリ読み出し応答（拡張）
-                else if (idxEOT == 42)
+                else if (frameLength == 42)
                 {
                     bool ret; DateTime h; string num; AlohaND6Packet.PhoneNumberType numType;
 
@@ -586,7 +577,7 @@ namespace AlohaND6CommLib
                     m_lastReadMemoryExtPacket = packetReadMemoryExt;
                 }
                 //管理コード
-                else if (idxEOT == 18)
+                else if (frameLength == 18)
                 {
                     AlohaND6GetKanriCodePacket packetGetKanriCodePacket = new AlohaND6GetKanriCodePacket();
 
@@ -597,7 +588,7 @@ namespace AlohaND6CommLib
                     m_lastGetKanriCodePacket = packetGetKanriCodePacket;
                 }
                 //OK/NG
-                else if (idxEOT == 4)
+                else if (frameLength == 4)
                 {
                     AlohaND6OkNgResPacket packetOkNgRes = new AlohaND6OkNgResPacket();
 
@@ -607,7 +598,7 @@ namespace AlohaND6CommLib
                     m_lastOkNgResPacket = packetOkNgRes;
                 }
                 //アロハ設定状況
-                else if (idxEOT == 8 || idxEOT == 9)
+                else if (frameLength == 8 || frameLength == 9)
                 {
                     AlohaND6GetTypeAndBlocNumbModePacket packetGetTypeAndBlocNumbModePacket = new AlohaND6GetTypeAndBlocNumbModePacket();
 
@@ -624,7 +615,7 @@ namespace AlohaND6CommLib
                     m_lastGetTypeAndBlocNumbModePacket = packetGetTypeAndBlocNumbModePacket;
                 }
                 //接続状況確認／応答
-                else if (idxEOT == 7)
+                else if (frameLength == 7)
                 {
                     AlohaND6CheckConPacket packetCheckConPacket = new AlohaND6CheckConPacket();
 
@@ -664,7 +655,7 @@ namespace AlohaND6CommLib
             // W is a single weekday digit compared against DayOfWeek, where 0 is Sunday.
             int pktW = buf[offset + 4] - ASCII_0;
             int pktH = (buf[offset + 5] - ASCII_0) * 10 + (buf[offset + 6] - ASCII_0);
-            int pktM2 = (buf[offset + 7] - ASCII_0) * 10 + (buf[offset + 8] - ASCII_0);
+            int pktMinute = (buf[offset + 7] - ASCII_0) * 10 + (buf[offset + 8] - ASCII_0);
 
             // The year is recovered by trying this year and then up to nine earlier years. The
             // first year whose date falls on the sent weekday is kept. Example: month 03, day 15,
@@ -678,7 +669,7 @@ namespace AlohaND6CommLib
             {
                 try
                 {
-                    DateTime t = new DateTime(baseY - i, pktM, pktD, pktH, pktM2, 0);
+                    DateTime t = new DateTime(baseY - i, pktM, pktD, pktH, pktMinute, 0);
                     if ((int)t.DayOfWeek == pktW)
                     {
                         datetime = t;
@@ -928,7 +919,6 @@ namespace AlohaND6CommLib
 
             // The reply wait gets its own full timeout, counted from the end of the write.
             t = Environment.TickCount + timeout;
-            int t1 = Environment.TickCount;
             while (Environment.TickCount - t < 0)
             {
                 if (m_lastReadMemoryExtPacket != null)
@@ -938,7 +928,6 @@ namespace AlohaND6CommLib
 
                 Thread.Sleep(10);
             }
-            int t2 = Environment.TickCount;
 
             if (m_lastReadMemoryExtPacket == null)
                 throw new AlohaND6CommException(AlohaND6CommException.ErrorNumberDef.WaitResponseTimeout, 
@@ -1133,7 +1122,6 @@ namespace AlohaND6CommLib
             }
 
             t = Environment.TickCount + timeout;
-            int t1 = Environment.TickCount;
             while (Environment.TickCount - t < 0)
             {
                 if (m_lastGetKanriCodePacket != null)
@@ -1143,7 +1131,6 @@ namespace AlohaND6CommLib
 
                 Thread.Sleep(10);
             }
-            int t2 = Environment.TickCount;
 
             if (m_lastGetKanriCodePacket == null)
                 throw new AlohaND6CommException(AlohaND6CommException.ErrorNumberDef.WaitResponseTimeout,
@@ -1228,7 +1215,6 @@ namespace AlohaND6CommLib
             }
 
             t = Environment.TickCount + timeout;
-            int t1 = Environment.TickCount;
             while (Environment.TickCount - t < 0)
             {
                 if (m_lastOkNgResPacket != null)
@@ -1238,7 +1224,6 @@ namespace AlohaND6CommLib
 
                 Thread.Sleep(10);
             }
-            int t2 = Environment.TickCount;
 
             if (m_lastOkNgResPacket == null)
             {
@@ -1327,7 +1312,6 @@ namespace AlohaND6CommLib
             }
 
             t = Environment.TickCount + timeout;
-            int t1 = Environment.TickCount;
             while (Environment.TickCount - t < 0)
             {
                 if (m_lastOkNgResPacket != null)
@@ -1337,7 +1321,6 @@ namespace AlohaND6CommLib
 
                 Thread.Sleep(10);
             }
-            int t2 = Environment.TickCount;
 
             if (m_lastOkNgResPacket == null)
             {
@@ -1406,7 +1389,6 @@ namespace AlohaND6CommLib
             }
 
             t = Environment.TickCount + timeout;
-            int t1 = Environment.TickCount;
             while (Environment.TickCount - t < 0)
             {
                 if (m_lastGetTypeAndBlocNumbModePacket != null)
@@ -1416,7 +1398,6 @@ namespace AlohaND6CommLib
 
                 Thread.Sleep(10);
             }
-            int t2 = Environment.TickCount;
 
             if (m_lastGetTypeAndBlocNumbModePacket == null)
             {
@@ -1511,7 +1492,6 @@ namespace AlohaND6CommLib
             }
 
             t = Environment.TickCount + timeout;
-            int t1 = Environment.TickCount;
             while (Environment.TickCount - t < 0)
             {
                 if (m_lastOkNgResPacket != null)
@@ -1521,7 +1501,6 @@ namespace AlohaND6CommLib
 
                 Thread.Sleep(10);
             }
-            int t2 = Environment.TickCount;
 
             if (m_lastOkNgResPacket == null)
             {
@@ -1631,7 +1610,6 @@ namespace AlohaND6CommLib
             }
 
             t = Environment.TickCount + timeout;
-            int t1 = Environment.TickCount;
             while (Environment.TickCount - t < 0)
             {
                 if (m_lastGetBlocNumbNumbersPacket != null)
@@ -1641,7 +1619,6 @@ namespace AlohaND6CommLib
 
                 Thread.Sleep(10);
             }
-            int t2 = Environment.TickCount;
 
             if (m_lastGetBlocNumbNumbersPacket == null)
             {
@@ -1718,7 +1695,6 @@ namespace AlohaND6CommLib
             }
 
             t = Environment.TickCount + timeout;
-            int t1 = Environment.TickCount;
             while (Environment.TickCount - t < 0)
             {
                 if (m_lastCheckConPacket != null)
@@ -1728,7 +1704,6 @@ namespace AlohaND6CommLib
 
                 Thread.Sleep(10);
             }
-            int t2 = Environment.TickCount;
 
             if (m_lastCheckConPacket == null)
                 throw new AlohaND6CommException(AlohaND6CommException.ErrorNumberDef.WaitResponseTimeout, 
