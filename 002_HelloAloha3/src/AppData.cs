@@ -20,7 +20,7 @@ namespace HelloAloha3
             // Constant variables
             ////////////////////////////////////
             // リストの件数上限
-            public const int MAX_PHONE_NUMNERS_COUNT = 50000;
+            public const int MAX_PHONE_NUMBERS_COUNT = 50000;
 
             // 着番リストの件数上限
             public const int MAX_INCOMING_NUMBERS_COUNT = 10000;

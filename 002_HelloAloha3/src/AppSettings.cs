@@ -14,7 +14,7 @@ namespace HelloAloha3
     [Serializable()]
     public class AppSettings
     {
-        #region vairables
+        #region variables
 
         private const string INI_FILENAME = "HelloAloha3.ini";
         private string m_iniFileName;
@@ -89,8 +89,7 @@ namespace HelloAloha3
         /// </summary>
         public AppSettings Clone()
         {
-            object o = this.MemberwiseClone();
-            return (AppSettings)o;
+            return (AppSettings)this.MemberwiseClone();
         }
 
         public void Load()

@@ -20,12 +20,12 @@ namespace HelloAloha3 {
         /// <summary>
         /// フォームを編集フォームを表示する
         /// </summary>
-        /// <param name="initNumerList">編集フォームを表示する際、編集フォームの入力フィールドに表示したい値</param>
-        /// <param name="edittedNumberList"></param>
+        /// <param name="initNumberList">編集フォームを表示する際、編集フォームの入力フィールドに表示したい値</param>
+        /// <param name="editedNumberList"></param>
         /// <returns>"アロハ着信許可のOK"ボタンを押されたかどうか。Cancelボタンが押されるか、窓を閉じるならfalseを返却。OKボタンが押されるならtrue</returns>
         public static bool ShowEdit(
-            List<string> initNumerList,
-            out List<string> edittedNumberList,
+            List<string> initNumberList,
+            out List<string> editedNumberList,
             bool isBlockMode) {
             FormBlocNumbNumberListEdit f = new FormBlocNumbNumberListEdit();
             Rectangle bounds = WindowsPosSize.FormBlocNumbNumberListEdit;
@@ -46,17 +46,17 @@ namespace HelloAloha3 {
             }
             // Must run before ShowDialog. It binds the 30 text boxes and their KeyPress handler,
             // and GetFieldValues depends on m_txtBlocNumberXXList being set by it.
-            f.InitFieldValues(initNumerList, isBlockMode);
+            f.InitFieldValues(initNumberList, isBlockMode);
             if (f.ShowDialog() == DialogResult.OK) {
                 // OKボタンを押された。
-                edittedNumberList = f.GetFieldValues();
+                editedNumberList = f.GetFieldValues();
                 WindowsPosSize.FormBlocNumbNumberListEdit = f.Bounds;
                 f.Dispose();
                 return true;
             }
             else {
                 // OKボタンを押されていない。
-                edittedNumberList = initNumerList;  // 出力引数もセットしておく。
+                editedNumberList = initNumberList;  // 出力引数もセットしておく。
                 WindowsPosSize.FormBlocNumbNumberListEdit = f.Bounds;
                 f.Dispose();
                 return false;
@@ -112,17 +112,17 @@ namespace HelloAloha3 {
         {
             double magnification = 1.0;
             int fontSize = 9;
-            if (CurrentDispFontSize == 1)
+            if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeSmall)
             {
                 magnification = 4 / 3d;
                 fontSize = 12;
             }
-            else if (CurrentDispFontSize == 2)
+            else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeMiddle)
             {
                 magnification = 16 / 9d;
                 fontSize = 16;
             }
-            else if (CurrentDispFontSize == 3)
+            else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeLarge)
             {
                 magnification = 20 / 9d;
                 fontSize = 20;

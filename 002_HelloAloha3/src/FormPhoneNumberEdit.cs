@@ -414,17 +414,17 @@ namespace HelloAloha3
 
 			// The ratio is always fontSize / 9, matching the 9pt design size. For example, at 16pt
 			// r = 16/9 ≈ 1.78, so a label at x=12 with width 93 becomes x=21 with width 165.
-			if (CurrentDispFontSize == 1)
+			if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeSmall)
 			{
 				r = 1.33333333333333333;
 				fontSize = 12;
 			}
-			if (CurrentDispFontSize == 2)
+			if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeMiddle)
 			{
 				r = 1.77777777777777777;
 				fontSize = 16;
 			}
-			if (CurrentDispFontSize == 3)
+			if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeLarge)
 			{
 				r = 2.22222222222222222;
 				fontSize = 20;
@@ -532,15 +532,15 @@ namespace HelloAloha3
 				try
 				{
 					// DBに登録されているレコード数を調べる。
-					using (HelloAloha3Db V2Db = HelloAloha3Db.CreateInstance())
+					using (HelloAloha3Db db = HelloAloha3Db.CreateInstance())
 					{
 						// The 50,000 limit applies only to new numbers. Updating an existing number is
 						// still allowed when the table is full.
-						if (!V2Db.IsPhoneNumberExists(row.PhoneNumber))
+						if (!db.IsPhoneNumberExists(row.PhoneNumber))
 						{
-							if (V2Db.GetPhoneNumberTotalRowCount() >= 50000)
+							if (db.GetPhoneNumberTotalRowCount() >= AppData.Const.MAX_PHONE_NUMBERS_COUNT)
 							{
-								String msg = String.Format("既に登録が {0} 件に達しているためこれ以上登録できません。", 50000);
+								String msg = String.Format("既に登録が {0} 件に達しているためこれ以上登録できません。", AppData.Const.MAX_PHONE_NUMBERS_COUNT);
 								System.Windows.Forms.MessageBox.Show(msg, "エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 								return;
 							}
@@ -559,14 +559,14 @@ namespace HelloAloha3
 					// Whether the number exists is checked again on a fresh connection after the
 					// confirmation dialog, and that second result decides between update and
 					// insert.
-					using (HelloAloha3Db V2Db = HelloAloha3Db.CreateInstance())
+					using (HelloAloha3Db db = HelloAloha3Db.CreateInstance())
 					{
 						// Created and updated times are stored with milliseconds in this text
 						// format.
 						String currentDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff");
 
 						// 番号登録済みの場合
-						if (V2Db.IsPhoneNumberExists(row.PhoneNumber))
+						if (db.IsPhoneNumberExists(row.PhoneNumber))
 						{
 							Dictionary<String, Object> setParams = new Dictionary<String, Object>();
 							setParams["owner_name"] = row.OwnerName;
@@ -585,7 +585,7 @@ namespace HelloAloha3
 							// Success is exactly one affected row. Zero rows, or more than one,
 							// shows the failure message and leaves the form's source row
 							// unchanged.
-							if (V2Db.Update("phone_numbers", setParams, whereParams) == 1)
+							if (db.Update("phone_numbers", setParams, whereParams) == 1)
 							{
 								FormTourokuFinished.ShowModal();
 
@@ -618,7 +618,7 @@ namespace HelloAloha3
 							setParams["created_date"] = currentDate;
 							setParams["last_updated"] = currentDate;
 
-							if (V2Db.Insert("phone_numbers", setParams) == 1)
+							if (db.Insert("phone_numbers", setParams) == 1)
 							{
 								FormTourokuFinished.ShowModal();
 
@@ -734,7 +734,6 @@ namespace HelloAloha3
 					{
 						// 呼出中の場合
 						TimeSpan ts = System.DateTime.Now - args.IncomingTimePc;
-						int seconds = (int)ts.TotalSeconds;
 						// The "hh" format shows only the hours component, so a ring of 25 hours
 						// would show as 01:00:00.
 						txtOffHookSeconds.Text = ts.ToString("hh\\:mm\\:ss");
@@ -748,7 +747,6 @@ namespace HelloAloha3
 						// While talking, the talk time counts from the off-hook time, and the ring
 						// time is the fixed span the call library computed.
 						TimeSpan ts = System.DateTime.Now - args.OffHookTimePc;
-						int seconds = (int)ts.TotalSeconds;
 						txtOnHookSeconds.Text = ts.ToString("hh\\:mm\\:ss");
 					}
 

@@ -110,7 +110,7 @@ namespace HelloAloha3
             List<PhoneNumberRow> rows;
             using (HelloAloha3Db db = HelloAloha3Db.CreateInstance())
             {
-                DataTable dt = db.Select("SELECT * FROM phone_numbers ORDER BY phone_number", 0, AppData.Const.MAX_PHONE_NUMNERS_COUNT);
+                DataTable dt = db.Select("SELECT * FROM phone_numbers ORDER BY phone_number", 0, AppData.Const.MAX_PHONE_NUMBERS_COUNT);
                 rows = (List<PhoneNumberRow>)DataTableConverter.FromDataTable(dt, typeof(PhoneNumberRow));
             }
             lvPhoneNumbers.BeginUpdate();

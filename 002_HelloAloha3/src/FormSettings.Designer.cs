@@ -604,7 +604,7 @@ namespace HelloAloha3
             this.chkIncomingCommandExecuting.TabIndex = 22;
             this.chkIncomingCommandExecuting.Text = "起動コマンドを実行する";
             this.chkIncomingCommandExecuting.UseVisualStyleBackColor = true;
-            this.chkIncomingCommandExecuting.CheckedChanged += new System.EventHandler(this.chkIncomingCustmerCommandExecuting_CheckedChanged);
+            this.chkIncomingCommandExecuting.CheckedChanged += new System.EventHandler(this.chkIncomingCommandExecuting_CheckedChanged);
             // 
             // txtIncomingSoundFileName
             // 

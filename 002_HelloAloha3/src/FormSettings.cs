@@ -64,8 +64,8 @@ namespace HelloAloha3
             this.chkIncomingBlockNoDisp.Checked = AppSettings.Default.IsIncomingBlockNoDisp;
             
             this.chkPlayIncomingSound.Checked = AppSettings.Default.IsPlayIncomingSound;
-            this.rboPlayIncomingSoundDefault.Checked = (AppSettings.Default.PlayIncomingSoundMode == 0);
-            this.rboPlayIncomingSoundSpecific.Checked = (AppSettings.Default.PlayIncomingSoundMode == 1);
+            this.rboPlayIncomingSoundDefault.Checked = (AppSettings.Default.PlayIncomingSoundMode == AppData.Const.IncomingPlaySoundMode.DefaultSound);
+            this.rboPlayIncomingSoundSpecific.Checked = (AppSettings.Default.PlayIncomingSoundMode == AppData.Const.IncomingPlaySoundMode.SpecificSound);
             this.txtIncomingSoundFileName.Text = AppSettings.Default.IncomingSoundFileName;
             // Called directly for the same reason, so the mode buttons, the file box and the select
             // button match the loaded sound switch and mode (all off while sound is off).
@@ -88,9 +88,9 @@ namespace HelloAloha3
             
             // FontSize 1, 2 and 3 map to small, medium and large. Any other value leaves all three
             // unchecked, and the shared handler then stores 1.
-            this.rboFontSizeSmall.Checked = AppSettings.Default.FontSize == 1;
-            this.rboFontSizeMedium.Checked = AppSettings.Default.FontSize == 2;
-            this.rboFontSizeLarge.Checked = AppSettings.Default.FontSize == 3;
+            this.rboFontSizeSmall.Checked = AppSettings.Default.FontSize == AppData.Const.DisplayFontSize.FontSizeSmall;
+            this.rboFontSizeMedium.Checked = AppSettings.Default.FontSize == AppData.Const.DisplayFontSize.FontSizeMiddle;
+            this.rboFontSizeLarge.Checked = AppSettings.Default.FontSize == AppData.Const.DisplayFontSize.FontSizeLarge;
             this.txtMemo1Name.Text = AppSettings.Default.Memo1Name;
             this.txtMemo2Name.Text = AppSettings.Default.Memo2Name;
             this.txtMemo3Name.Text = AppSettings.Default.Memo3Name;
@@ -105,17 +105,17 @@ namespace HelloAloha3
         private void timerPortNamesCheck_Tick(object sender, EventArgs e)
         {
             List<string> latestPortNames = AlohaND6Comm.EnumSerialCommPortNames();
-            List<string> currentPortincludeTEST = new List<string>();
+            List<string> currentPortNamesWithoutTest = new List<string>();
             foreach(object o in this.cboAlohaND6Port.Items)
             {
                 // "TEST" is never returned by the port enumeration, so it is left out before
                 // comparing.
-                if(!((string)o).Equals("TEST"))currentPortincludeTEST.Add((string)o);
+                if(!((string)o).Equals("TEST"))currentPortNamesWithoutTest.Add((string)o);
             }
             bool isChanged;
             // A change is a different count, or a latest name missing from the current list. Order
             // alone does not count as a change.
-            if (latestPortNames.Count != currentPortincludeTEST.Count)
+            if (latestPortNames.Count != currentPortNamesWithoutTest.Count)
             {
                 isChanged = true;
             }
@@ -124,7 +124,7 @@ namespace HelloAloha3
                 isChanged = false;
                 foreach(string s in latestPortNames)
                 {
-                    if(!currentPortincludeTEST.Contains(s)){
+                    if(!currentPortNamesWithoutTest.Contains(s)){
                         isChanged = true;
                         break;
                     }
@@ -528,7 +528,7 @@ namespace HelloAloha3
         {
             if (rboPlayIncomingSoundDefault.Checked)
             {
-                AppData.State.CurrentSettings.PlayIncomingSoundMode = 0;
+                AppData.State.CurrentSettings.PlayIncomingSoundMode = AppData.Const.IncomingPlaySoundMode.DefaultSound;
                 this.rboPlayIncomingSoundDefault.ForeColor = this.rboPlayIncomingSoundDefault.Checked ? SystemColors.ControlText : Color.Silver;
                 this.rboPlayIncomingSoundSpecific.ForeColor = this.rboPlayIncomingSoundSpecific.Checked ? SystemColors.ControlText : Color.Silver;
                 this.txtIncomingSoundFileName.Enabled = false;
@@ -537,7 +537,7 @@ namespace HelloAloha3
             }
             else if (rboPlayIncomingSoundSpecific.Checked)
             {
-                AppData.State.CurrentSettings.PlayIncomingSoundMode = 1;
+                AppData.State.CurrentSettings.PlayIncomingSoundMode = AppData.Const.IncomingPlaySoundMode.SpecificSound;
                 this.rboPlayIncomingSoundDefault.ForeColor = this.rboPlayIncomingSoundDefault.Checked ? SystemColors.ControlText : Color.Silver;
                 this.rboPlayIncomingSoundSpecific.ForeColor = this.rboPlayIncomingSoundSpecific.Checked ? SystemColors.ControlText : Color.Silver;
                 this.txtIncomingSoundFileName.Enabled = true;
@@ -624,7 +624,7 @@ namespace HelloAloha3
         /// <summary>
         /// 着信時、起動コマンド（カスタマコマンド）を発行する
         /// </summary>
-        private void chkIncomingCustmerCommandExecuting_CheckedChanged(object sender, EventArgs e)
+        private void chkIncomingCommandExecuting_CheckedChanged(object sender, EventArgs e)
         {
             AppData.State.CurrentSettings.IsIncomingCommandExecuting = this.chkIncomingCommandExecuting.Checked;
         }
@@ -637,11 +637,11 @@ namespace HelloAloha3
             // One handler serves all three buttons and reads every state, so the order in which
             // they fire does not matter.
             if (rboFontSizeMedium.Checked)
-                AppData.State.CurrentSettings.FontSize = 2;
+                AppData.State.CurrentSettings.FontSize = AppData.Const.DisplayFontSize.FontSizeMiddle;
             else if (rboFontSizeLarge.Checked)
-                AppData.State.CurrentSettings.FontSize = 3;
+                AppData.State.CurrentSettings.FontSize = AppData.Const.DisplayFontSize.FontSizeLarge;
             else
-                AppData.State.CurrentSettings.FontSize = 1;
+                AppData.State.CurrentSettings.FontSize = AppData.Const.DisplayFontSize.FontSizeSmall;
         }
         /// <summary>
         /// メモの見出し文字列

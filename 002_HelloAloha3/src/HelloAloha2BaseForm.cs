@@ -61,11 +61,11 @@ namespace HelloAloha3
             // point sizes 12, 16 and 20 over the design's 9, as in RearrangeControls and in the
             // settings check below; for example, a 400x300 form at size 2 becomes 711x533.
             double sizeFactor = 1.0;
-            if (CurrentDispFontSize == 1)
+            if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeSmall)
                 sizeFactor = 4 / 3d;
-            else if (CurrentDispFontSize == 2)
+            else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeMiddle)
                 sizeFactor = 16 / 9d;
-            else if (CurrentDispFontSize == 3)
+            else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeLarge)
                 sizeFactor = 20 / 9d;
 
             newRect = new Rectangle(newRect.Left, newRect.Top, (int)(newRect.Width * sizeFactor), (int)(newRect.Height * sizeFactor));
@@ -94,33 +94,33 @@ namespace HelloAloha3
                 // the current size; for example, a 400 px width going from size 3 to size 2
                 // becomes (int)(400 * 0.8) = 320.
                 double sizeFactor;
-                if (AppData.State.CurrentSettings.FontSize == 1)
+                if (AppData.State.CurrentSettings.FontSize == AppData.Const.DisplayFontSize.FontSizeSmall)
                 {
                     sizeFactor = 1d;
-                    if (CurrentDispFontSize == 0) sizeFactor = 1.3333333333333333;
-                    else if (CurrentDispFontSize == 2) sizeFactor = 0.75;
-                    else if (CurrentDispFontSize == 3) sizeFactor = 0.6;
+                    if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeTiny) sizeFactor = 1.3333333333333333;
+                    else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeMiddle) sizeFactor = 0.75;
+                    else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeLarge) sizeFactor = 0.6;
                 }
-                else if (AppData.State.CurrentSettings.FontSize == 2)
+                else if (AppData.State.CurrentSettings.FontSize == AppData.Const.DisplayFontSize.FontSizeMiddle)
                 {
                     sizeFactor = 1d;
-                    if (CurrentDispFontSize == 0) sizeFactor = 1.7777777777777777;
-                    else if (CurrentDispFontSize == 1) sizeFactor = 1.3333333333333333;
-                    else if (CurrentDispFontSize == 3) sizeFactor = 0.8;
+                    if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeTiny) sizeFactor = 1.7777777777777777;
+                    else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeSmall) sizeFactor = 1.3333333333333333;
+                    else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeLarge) sizeFactor = 0.8;
                 }
-                else if (AppData.State.CurrentSettings.FontSize == 3)
+                else if (AppData.State.CurrentSettings.FontSize == AppData.Const.DisplayFontSize.FontSizeLarge)
                 {
                     sizeFactor = 1d;
-                    if (CurrentDispFontSize == 0) sizeFactor = 2.2222222222222223;
-                    else if (CurrentDispFontSize == 1) sizeFactor = 1.6666666666666667;
-                    else if (CurrentDispFontSize == 2) sizeFactor = 1.25;
+                    if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeTiny) sizeFactor = 2.2222222222222223;
+                    else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeSmall) sizeFactor = 1.6666666666666667;
+                    else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeMiddle) sizeFactor = 1.25;
                 }
                 else
                 {
                     sizeFactor = 1d;
-                    if (CurrentDispFontSize == 1) sizeFactor = 0.75;
-                    else if (CurrentDispFontSize == 2) sizeFactor = 0.5625;
-                    else if (CurrentDispFontSize == 3) sizeFactor = 0.45;
+                    if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeSmall) sizeFactor = 0.75;
+                    else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeMiddle) sizeFactor = 0.5625;
+                    else if (CurrentDispFontSize == AppData.Const.DisplayFontSize.FontSizeLarge) sizeFactor = 0.45;
                 }
 
                 // Recorded before Bounds changes so that any resize this triggers sees the new

@@ -33,16 +33,16 @@ namespace HelloAloha3
             s_timerSoundStop.Enabled = true;
             string filename;
             // Mode 0 plays the bundled file; any other value plays the file the user picked.
-            if (AppData.State.CurrentSettings.PlayIncomingSoundMode == 0)
+            if (AppData.State.CurrentSettings.PlayIncomingSoundMode == AppData.Const.IncomingPlaySoundMode.DefaultSound)
                 filename = Util.GetFullPath(DEFAULT_FILENAME);
             else
                 filename = Util.GetFullPath(AppData.State.CurrentSettings.IncomingSoundFileName);
             // Quotes the path so file names containing spaces stay one MCI argument.
             String playerString = "open \"" + filename + "\" alias " + ALIAS_NAME;
-            int retcode = mciSendString(playerString, null, 0, IntPtr.Zero);
+            mciSendString(playerString, null, 0, IntPtr.Zero);
 
             playerString = "play " + ALIAS_NAME;
-            retcode = mciSendString(playerString, null, 0, IntPtr.Zero);
+            mciSendString(playerString, null, 0, IntPtr.Zero);
         }
 
         static Timer s_timerSoundStop = null;
@@ -60,7 +60,7 @@ namespace HelloAloha3
         {
             // Closing the alias also stops playback and releases the file.
             String playerString = "close " + ALIAS_NAME;
-            int retcode = mciSendString(playerString, null, 0, IntPtr.Zero);
+            mciSendString(playerString, null, 0, IntPtr.Zero);
 
             if (s_timerSoundStop != null)
                 if (s_timerSoundStop.Enabled)

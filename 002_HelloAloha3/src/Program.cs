@@ -30,7 +30,7 @@ namespace HelloAloha3
             }
 
             // 起動中のクライアント情報を取得する
-            IntPtr hWnd = FindWindowByCaption((IntPtr)0, "$HelloAloha3_FormMain_01");
+            IntPtr hWnd = FindWindowByCaption(IntPtr.Zero, "$HelloAloha3_FormMain_01");
             // The running copy is found only by its exact window caption, so FormMain must keep
             // this title for both single-instance and shutdown to work.
             if (hWnd != IntPtr.Zero)
@@ -38,7 +38,7 @@ namespace HelloAloha3
                 if (is_shutdown)
                 {
                     // 起動中の場合は終了させて終わる
-                    SendMessage(hWnd, WM_CLOSE, (IntPtr)0, (IntPtr)0);
+                    SendMessage(hWnd, WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
                     // WM_CLOSE is sent synchronously, but the running copy may still be closing
                     // afterwards; the fixed 3-second wait gives it time before this process exits.
                     System.Threading.Thread.Sleep(3000);
