@@ -216,8 +216,7 @@ namespace HelloAloha3.Common
             // rejected.
             if (where == "") throw new Exception("UPDATE文にて絞り込みキー指定は必須です。");
 
-            string sql;
-            sql = string.Format("UPDATE {0} SET\r\n{1}{2}", tableName, set, where);
+            string sql = string.Format("UPDATE {0} SET\r\n{1}{2}", tableName, set, where);
             return ExecuteNoQuery(sql, clParams);
         }
 

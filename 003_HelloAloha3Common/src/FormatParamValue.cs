@@ -15,7 +15,7 @@ namespace HelloAloha3.Common
         /// <summary>
         /// SQL文に埋め込むリテラル文字列を取得する
         /// </summary>
-        public string ToNpgsqlLiteral()
+        public string ToSqlLiteral()
         {
             return m_literal;
         }

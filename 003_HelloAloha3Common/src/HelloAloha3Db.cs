@@ -23,8 +23,7 @@ namespace HelloAloha3.Common
             // A relative path from the ini file is resolved to a full path before it is used in
             // the connection string.
             string dbFileName = ini.ReadString("Settings.Db", "DbPath", "HelloAloha3.db3");
-            string dbFileNameFullPath = Util.GetFullPath(dbFileName);
-            return dbFileNameFullPath;
+            return Util.GetFullPath(dbFileName);
         }
 
         /// <summary>

@@ -50,15 +50,15 @@ namespace HelloAloha3.Common
                 // transaction.
                 cmd.Transaction = m_trans;
                 // SQLを実行ーー
-                using (SQLiteDataReader rea = cmd.ExecuteReader())
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
                 {
                     DataTable dt = new DataTable();
                     // An empty result returns a table with no columns at all, because the columns
                     // are built only after the first row is read.
-                    if (!rea.Read()) return dt;
-                    for (int col = 0; col < rea.FieldCount; col++)
+                    if (!reader.Read()) return dt;
+                    for (int col = 0; col < reader.FieldCount; col++)
                     {
-                        string colName = rea.GetName(col);
+                        string colName = reader.GetName(col);
                         // A DataTable column cannot have an empty name, so an unnamed result
                         // column becomes a single space.
                         if (colName == "") colName = " ";
@@ -73,19 +73,19 @@ namespace HelloAloha3.Common
                         }
                         // Column types come from the first row, so a later row whose value has a
                         // different storage type may fail to fit.
-                        Type colType = rea.GetFieldType(col);
+                        Type colType = reader.GetFieldType(col);
                         dt.Columns.Add(colNameNext, colType);
                     }
                     do
                     {
                         DataRow row = dt.NewRow();
-                        for (int col = 0; col < rea.FieldCount; col++)
+                        for (int col = 0; col < reader.FieldCount; col++)
                         {
-                            if (rea.IsDBNull(col)) row[col] = DBNull.Value;
-                            else row[col] = rea[col];
+                            if (reader.IsDBNull(col)) row[col] = DBNull.Value;
+                            else row[col] = reader[col];
                         }
                         dt.Rows.Add(row);
-                    } while (rea.Read());
+                    } while (reader.Read());
                     return dt;
                 }
             }
@@ -142,7 +142,7 @@ namespace HelloAloha3.Common
                         else if (obj is decimal) decodeString = ((decimal)obj).ToString();
                         else if (obj is double) decodeString = ((double)obj).ToString();
                         else if (obj is DateTime) decodeString = "'" + ((DateTime)obj).ToString("yyyy/MM/dd HH:mm:ss") + "'";
-                        else if (obj is FormatParamValue) decodeString = ((FormatParamValue)obj).ToNpgsqlLiteral();
+                        else if (obj is FormatParamValue) decodeString = ((FormatParamValue)obj).ToSqlLiteral();
                         else decodeString = "'" + obj.ToString().Replace("'", "''") + "'";
                     }
                     // When no placeholder is left, the rest of the text is copied as is and the
@@ -173,8 +173,7 @@ namespace HelloAloha3.Common
             using (SQLiteCommand cmd = new SQLiteCommand(sqlText, m_con))
             {
                 cmd.Transaction = m_trans;
-                int ret = cmd.ExecuteNonQuery();
-                return ret;
+                return cmd.ExecuteNonQuery();
             }
         }
 
