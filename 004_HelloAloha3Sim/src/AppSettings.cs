@@ -19,7 +19,7 @@ namespace HelloAloha3Sim
         private string m_incomingTime = "";
         private string m_number = "";
         private string m_time = "";
-        private int m_isOfUr;
+        private int m_ofUr;
 
         public string IncomingTime
         {
@@ -51,10 +51,10 @@ namespace HelloAloha3Sim
         public int OfUr
         {
             get {
-                return m_isOfUr;
+                return m_ofUr;
             }
             set {
-                m_isOfUr = value;
+                m_ofUr = value;
             }
         }
     }
@@ -177,8 +177,7 @@ namespace HelloAloha3Sim
             byte[] bs = stream.ToArray();
             stream = new MemoryStream(bs);
 
-            var obj = formatter.Deserialize(stream);
-            return (AppSettings)obj;
+            return (AppSettings)formatter.Deserialize(stream);
         }
 
         public void Load()

@@ -2739,21 +2739,19 @@ namespace HelloAloha3Sim
 
                 // The lookup goes by the control's Name string. If a control is renamed in the
                 // designer, this returns null and the TabIndex assignment below throws.
-                var ctrlTime = panelContainer.Controls[FLDNAME_INCOMING_TIME + strN] as TextBox;
+                var ctrlIncomingTime = panelContainer.Controls[FLDNAME_INCOMING_TIME + strN] as TextBox;
                 var ctrlNum = panelContainer.Controls[FLDNAME_NUMBER + strN] as ComboBox;
-                // The variable is named ctrlIsUr, but it holds the [日時] text box found through
-                // FLDNAME_TIME.
-                var ctrlIsUr = panelContainer.Controls[FLDNAME_TIME + strN] as TextBox;
+                var ctrlTime = panelContainer.Controls[FLDNAME_TIME + strN] as TextBox;
                 var ctrlOfUr = panelContainer.Controls[FLDNAME_OF_UR + strN] as ComboBox;
 
-                ctrlTime.TabIndex = iTabIndex++;
+                ctrlIncomingTime.TabIndex = iTabIndex++;
                 // Every row is cleared before any saved data is applied, so the designer's
                 // placeholder texts never appear. Rows with no saved entry stay blank.
-                ctrlTime.Text = "";
+                ctrlIncomingTime.Text = "";
                 ctrlNum.TabIndex = iTabIndex++;
                 ctrlNum.Text = "";
-                ctrlIsUr.TabIndex = iTabIndex++;
-                ctrlIsUr.Text = "";
+                ctrlTime.TabIndex = iTabIndex++;
+                ctrlTime.Text = "";
                 ctrlOfUr.TabIndex = iTabIndex++;
                 // -1 leaves the drop-down list with no selection.
                 ctrlOfUr.SelectedIndex = -1;
@@ -2769,9 +2767,9 @@ namespace HelloAloha3Sim
                     // GetFieldValues writes "" here for any arrival time it cannot parse.
                     if (memoryData.IncomingTime != "")
                     {
-                        ctrlTime.Text = memoryData.IncomingTime;
+                        ctrlIncomingTime.Text = memoryData.IncomingTime;
                         ctrlNum.Text = memoryData.Number;
-                        ctrlIsUr.Text = memoryData.Time;
+                        ctrlTime.Text = memoryData.Time;
                         // OfUr is an index into the items "未応答" (0) and "応答" (1). Reordering those
                         // items changes the meaning of saved values.
                         ctrlOfUr.SelectedIndex = memoryData.OfUr;
@@ -2810,16 +2808,16 @@ namespace HelloAloha3Sim
             {
                 string strN = i.ToString("00");
 
-                var ctrlTime = panelContainer.Controls[FLDNAME_INCOMING_TIME + strN] as TextBox;
+                var ctrlIncomingTime = panelContainer.Controls[FLDNAME_INCOMING_TIME + strN] as TextBox;
                 var ctrlNum = panelContainer.Controls[FLDNAME_NUMBER + strN] as ComboBox;
-                var ctrlIsUr = panelContainer.Controls[FLDNAME_TIME + strN] as TextBox;
+                var ctrlTime = panelContainer.Controls[FLDNAME_TIME + strN] as TextBox;
                 var ctrlOfUr = panelContainer.Controls[FLDNAME_OF_UR + strN] as ComboBox;
 
                 // A row is checked only when its number is non-blank. Rows with a blank number
                 // pass without any check.
                 if (ctrlNum.Text.Trim() != "")
                 {
-                    if (ctrlTime.Text.Trim() == "")
+                    if (ctrlIncomingTime.Text.Trim() == "")
                     {
                         var msg = string.Format("No.{0} の着信日時を入力して下さい。", i);
                         // Only the first failing row is reported. The method returns right after
@@ -2829,14 +2827,14 @@ namespace HelloAloha3Sim
                     }
 
                     DateTime dt;
-                    if (!DateTime.TryParse(ctrlTime.Text.Trim(), out dt))
+                    if (!DateTime.TryParse(ctrlIncomingTime.Text.Trim(), out dt))
                     {
                         var msg = string.Format("No.{0} の着信日時を確認して下さい。", i);
                         ShowErrorDlg(msg);
                         return false;
                     }
 
-                    if (ctrlIsUr.Text.Trim() == "")
+                    if (ctrlTime.Text.Trim() == "")
                     {
                         var msg = string.Format("No.{0} の日時を入力して下さい。", i);
                         ShowErrorDlg(msg);
@@ -2866,9 +2864,9 @@ namespace HelloAloha3Sim
             {
                 string strN = i.ToString("00");
 
-                var ctrlTime = panelContainer.Controls[FLDNAME_INCOMING_TIME + strN] as TextBox;
+                var ctrlIncomingTime = panelContainer.Controls[FLDNAME_INCOMING_TIME + strN] as TextBox;
                 var ctrlNum = panelContainer.Controls[FLDNAME_NUMBER + strN] as ComboBox;
-                var ctrlIsUr = panelContainer.Controls[FLDNAME_TIME + strN] as TextBox;
+                var ctrlTime = panelContainer.Controls[FLDNAME_TIME + strN] as TextBox;
                 var ctrlOfUr = panelContainer.Controls[FLDNAME_OF_UR + strN] as ComboBox;
 
                 // The DateTime variable is reused for both parses in this row.
@@ -2879,7 +2877,7 @@ namespace HelloAloha3Sim
                 // "yyyy/MM/dd HH:mm". Single-digit month, day, hour and minute become zero-padded
                 // two digits, and seconds are dropped. Blank or unparsable text becomes "", which
                 // marks the slot as unused when the dialog is next loaded.
-                if (DateTime.TryParse(ctrlTime.Text.Trim(), out dt))
+                if (DateTime.TryParse(ctrlIncomingTime.Text.Trim(), out dt))
                     data.IncomingTime = dt.ToString("yyyy/MM/dd HH:mm");
                 else
                     data.IncomingTime = "";
@@ -2888,7 +2886,7 @@ namespace HelloAloha3Sim
                 data.Number = ctrlNum.Text.Trim();
                 // Time uses the same format as IncomingTime. Unlike IncomingTime, blank or
                 // unparsable text leaves the entry's previous Time unchanged.
-                if (DateTime.TryParse(ctrlIsUr.Text.Trim(), out dt))
+                if (DateTime.TryParse(ctrlTime.Text.Trim(), out dt))
                     data.Time = dt.ToString("yyyy/MM/dd HH:mm");
                 // -1 is stored when nothing is selected.
                 data.OfUr = ctrlOfUr.SelectedIndex;

@@ -94,7 +94,7 @@ namespace HelloAloha3Sim
 			//////
 
 			m_nd6Server = new ND6SimulatorServer(AppSettings.Default.ListenAddr, AppSettings.Default.ListenPort);
-			m_nd6Server.ClientRequest += new ND6SimulatorServer.ClientRequestHandler(m_nd3Server_ClientRequest);
+			m_nd6Server.ClientRequest += new ND6SimulatorServer.ClientRequestHandler(m_nd6Server_ClientRequest);
 			m_nd6Server.Start();
 
 			// The Tags are reset to boxed ints because the designer sets them to the string "0",
@@ -190,14 +190,14 @@ namespace HelloAloha3Sim
 
 		////////////////////////////////////////////////////////////////////////////////
 
-		void m_nd3Server_ClientRequest(object sender, ND6SimulatorServerClientRequestEventArgs e)
+		void m_nd6Server_ClientRequest(object sender, ND6SimulatorServerClientRequestEventArgs e)
 		{
 			// Requests arrive on the server's thread. They are re-dispatched with Invoke so that
 			// settings and controls are touched only on the UI thread, and the server thread waits
 			// until the handler finishes.
 			if (this.InvokeRequired)
 			{
-				ND6SimulatorServer.ClientRequestHandler d = new ND6SimulatorServer.ClientRequestHandler(m_nd3Server_ClientRequest);
+				ND6SimulatorServer.ClientRequestHandler d = new ND6SimulatorServer.ClientRequestHandler(m_nd6Server_ClientRequest);
 				this.Invoke(d, new object[] { sender, e });
 				return;
 			}
@@ -255,7 +255,7 @@ namespace HelloAloha3Sim
 				int n;
 				if (int.TryParse(s, out n))
 				{
-					AppSettings.Default.IsTypeOn = (n == 0 ? false : true);
+					AppSettings.Default.IsTypeOn = (n != 0);
 					AppSettings.Default.SaveBlocNumb();
 
 					var ok = new AlohaND6OkNgResPacket();
@@ -270,7 +270,7 @@ namespace HelloAloha3Sim
 				int n;
 				if (int.TryParse(s, out n))
 				{
-					AppSettings.Default.IsBloc = (n == 0 ? false : true);
+					AppSettings.Default.IsBloc = (n != 0);
 					AppSettings.Default.SaveBlocNumb();
 
 					var ok = new AlohaND6OkNgResPacket();
@@ -299,7 +299,7 @@ namespace HelloAloha3Sim
 					int n;
 					if (int.TryParse(s1, out n))
 					{
-						bool isBloc = (n == 0 ? false : true);
+						bool isBloc = (n != 0);
 						string s2 = s.Substring(i + 1).Trim();
 						string[] nums = s2.Split('/');
 						// The list must hold exactly 30 '/'-separated entries. Otherwise NG is
