@@ -8,7 +8,7 @@
 #   auto:    the pty is linked as /dev/ttyUSB90 (needs root) and the port is left to automatic.
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
-app=$top/002_HelloAloha3/bin/Debug/net48
+app=$top/HelloAloha3/bin/Debug/net48
 if [ "$1" = auto ]; then link=/dev/ttyUSB90; port=; else link=/tmp/nd6-app; port=$link; fi
 
 socat pty,raw,echo=0,link=$link pty,raw,echo=0,link=/tmp/nd6-dev &
