@@ -127,8 +127,6 @@ namespace HelloAloha3 {
                 magnification = 20 / 9d;
                 fontSize = 20;
             }
-            int gapBetweenFrameLabelMenu = (int)(6 * magnification);
-            int gapBetweenFrameLabelContent = (int)(6 * magnification);
             int gapBetweenFrameLabelRight = (int)(10 * magnification);
             int gapBetweenFrameLabelBottom = (int)(10 * magnification);
 

@@ -430,11 +430,7 @@ namespace HelloAloha3
 				fontSize = 20;
 			}
 
-			int c1 = (int)(6 * r);	// 番号などのタイトル部の幅
-			int chk = (int)(6 * r); // チェックボックス部の幅
 			int m = (int)(10 * r);	// 入力ボックスの幅を調整するマージン
-
-			int margin_menucontrol_y = (int)(10 * r);	// [登録]ボタンなどの配置のマージン設定
 
 			// Sizes are scaled from the bounds captured once in InitLayoutInfo, not from the
 			// current ones. This keeps repeated calls from compounding the scale.
