@@ -220,9 +220,9 @@ namespace HelloAloha3Sim
                     if (DateTime.TryParse(init[2], out time)) memory.Time = init[2];
                     else isErr = true;
 
-                    int isOfUr;
+                    int ofUr;
                     // Only 0 or 1 are accepted; any other integer clears the record.
-                    if (int.TryParse(init[3], out isOfUr) && ((isOfUr == 0) || (isOfUr == 1))) memory.OfUr = isOfUr;
+                    if (int.TryParse(init[3], out ofUr) && ((ofUr == 0) || (ofUr == 1))) memory.OfUr = ofUr;
                     else isErr = true;
 
                     // If any field fails to parse, the whole record is cleared rather than kept
